@@ -14,11 +14,9 @@
  using System.Data.SqlClient;
  using Microsoft.Win32;
  using System.Collections.Generic;
- using TotalCopier.ESFIO;
  using TotalCopier;
  using System.Data.Common;
  using System.Collections.Concurrent;
- using TotalCopier.QueueManagement;
  using System.Media;
  using System.Drawing.Printing;
 

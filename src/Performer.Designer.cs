@@ -11,8 +11,6 @@ namespace TotalCopier {
     using System.Windows.Forms;
     using System.ComponentModel;
     using ColorProgressBar;
-    using CPB;
-    using GlobalClasses;
     public partial class Performer: Form {
         [DllImport("kernel32.dll")]
         private static extern long GetVolumeInformation(string PathName,
@@ -188,6 +186,7 @@ namespace TotalCopier {
         private long freeSpaceAvailableAtDestination;
         private DriveInfo driveInfo = null;
         private System.Windows.Forms.ListView collisionList;
+        private System.Windows.Forms.ListViewItem listOrg;
         public string[] newFilesArray;
         DateTime elapsedTimeForCurrentFile;
         DateTime elapsedTimeForAllFile;
@@ -254,6 +253,9 @@ namespace TotalCopier {
         private System.IO.StreamWriter sw4Completed;
         public bool isAddToPending = false;
         public bool doNotAskForCancel = false;
+        private void InitializeComponent()
+        {
+        }
         #region "Dispose"
         protected override void Dispose(bool disposing) {
             if(disposing && (components != null)) {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using System.Security.Cryptography ;
-using custom_progress_bar;
 using MySql.Data.MySqlClient;
 
 namespace TotalCopier

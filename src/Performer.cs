@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using CPB;
 using System.Diagnostics;
 using System.Threading;
 using System.IO;
@@ -268,7 +267,7 @@ namespace TotalCopier
                         }
                         else
                         {
-                            nameOnly = file.Replace(path + "\\", "");
+                            nameOnly = Path.GetFileName(file);
                             actualPath = file;
                         }
 
