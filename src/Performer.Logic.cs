@@ -924,7 +924,7 @@ namespace TotalCopier
                 }
                 else
                 {
-                    return byteSize.ToString("" + i + "0 B"); // Byte
+                    return byteSize.ToString("0 B"); // Byte
                 }
 
                 readable = (readable / 1024d);
