@@ -23,7 +23,7 @@ namespace TotalCopier.Tests
         public static readonly List<string> Messages = new List<string>();
         static Control invoker;
 
-        static Ui()
+        static void start()
         {
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
             typeof(Microsoft.Win32.Registry).Assembly.GetType("Microsoft.Win32.KeyHandler")
@@ -51,6 +51,7 @@ namespace TotalCopier.Tests
         /// <summary>Runs a test's body on the UI thread; its exception fails the test.</summary>
         public static void Run(Action body)
         {
+            lock (Answers) if (invoker == null) start();
             ExceptionDispatchInfo error = null;
             invoker.Invoke(new MethodInvoker(() =>
             {
