@@ -76,24 +76,29 @@ namespace TotalCopier.Tests
             {
                 if (DateTime.Now > end) throw new TimeoutException("still waiting; messages: " + string.Join(" | ", Messages));
                 Application.DoEvents();
-                Thread.Sleep(20);
+                Thread.Sleep(2);
             }
         }
 
-        /// <summary>Answers the next open form of type T once with the given action.</summary>
-        public static void Once<T>(Action<T> action) where T : Form
+        /// <summary>Pumps messages for a while.</summary>
+        public static void Pump(int milliseconds)
         {
-            bool used = false;
-            Answers.Add(f => { if (used || !(f is T) || !f.Visible) return false; used = true; action((T)f); return true; });
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            WaitUntil(() => DateTime.Now > end);
         }
 
-        /// <summary>Presses the button with that text on the next message box whose text contains the given words.</summary>
-        public static void Press(string button, string words = "")
+        /// <summary>Acts once on the first open form that meets the condition.</summary>
+        public static void When(Func<Form, bool> condition, Action<Form> action)
         {
-            Once<Form>(f => Click(f, button));
-            var last = Answers[Answers.Count - 1];
-            Answers[Answers.Count - 1] = f => IsMessageBox(f) && MessageText(f).Contains(words) && last(f);
+            bool used = false;
+            Answers.Add(f => { if (used || !condition(f)) return false; used = true; action(f); return true; });
         }
+
+        /// <summary>Answers the next open form of type T once with the given action.</summary>
+        public static void Once<T>(Action<T> action) where T : Form => When(f => f is T && f.Visible, f => action((T)f));
+
+        /// <summary>Presses the button with that text on the next message box whose text contains the given words.</summary>
+        public static void Press(string button, string words = "") => When(f => IsMessageBox(f) && MessageText(f).Contains(words), f => Click(f, button));
 
         static bool busy;
         static void answer()
@@ -178,5 +183,56 @@ namespace TotalCopier.Tests
             File.WriteAllText(path, text);
             return path;
         }
+    }
+}
+
+namespace TotalCopier.Tests
+{
+    /// <summary>Jobs as a user runs them: files on the clipboard, pasted to a folder in the main window.</summary>
+    static class Job
+    {
+        public static MainWindow Main()
+        {
+            var main = new MainWindow();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>Puts the paths on the clipboard as Explorer does (a cut when asked) and pastes them to the folder.</summary>
+        public static void Paste(MainWindow main, string destination, bool cut, params string[] paths)
+        {
+            var data = new DataObject(DataFormats.FileDrop, paths);
+            data.SetData("Preferred DropEffect", new MemoryStream(BitConverter.GetBytes(cut ? 2 : 5)));
+            Clipboard.SetDataObject(data, true);
+            Ui.Call(main, "pasteToFolder", destination);
+        }
+
+        public static Performer Window => Application.OpenForms.OfType<Performer>().FirstOrDefault(p => !p.IsDisposed);
+
+        /// <summary>Waits for every job window to close itself.</summary>
+        public static void WaitDone(int seconds = 60) => Ui.WaitUntil(() => Window == null, seconds);
+
+        /// <summary>Waits until the job copies bytes of its current (large) file.</summary>
+        public static Performer WaitCopying()
+        {
+            Ui.WaitUntil(() => Window != null && (long)Ui.Field(Window, "currentFileCopiedInByteForProgressBar") > 0);
+            return Window;
+        }
+
+        public static void Push(object form, string button) => ((Button)Ui.Field(form, button)).PerformClick();
+
+        public static string Meta(int index) => File.ReadAllLines(Path.Combine(Ui.AppData, "MetaData.txt")).Single(l => l.StartsWith("\"" + index + "\""));
+
+        public static string[] Completed(int index) => File.ReadAllLines(Path.Combine(Ui.AppData, index + "C.txt"));
+
+        /// <summary>A sparse file of the given size: no disk is used.</summary>
+        public static string Big(string path, long size)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var f = File.Create(path)) f.SetLength(size);
+            return path;
+        }
+
+        public static void Setting(string name, object value) => Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", name, value);
     }
 }
