@@ -675,12 +675,12 @@ namespace TotalCopier
                         cancelCurrentOperation();
                         System.Threading.Thread.Sleep(300);
                         // DoEvents inside the loop keeps the UI pumping while the cancellation
-                        // request reaches the worker; the loop only exits once CancellationPending
-                        // is set.
+                        // request reaches the worker; the loop exits once CancellationPending is
+                        // set, or once the worker has ended, which clears that flag again.
                         while (true)
                         {
                             Application.DoEvents();
-                            if (backgroundWorkerForAssignQueue.CancellationPending)
+                            if (backgroundWorkerForAssignQueue.CancellationPending || !backgroundWorkerForAssignQueue.IsBusy)
                             {
                                 // The original clipboard file list is put back so a cut that was
                                 // not finished can still be pasted again.
@@ -785,7 +785,8 @@ namespace TotalCopier
                         destinationGlobal = Path.GetDirectoryName(destination);
 
                         // If a saved drive root is gone, the user may map a new path. A null
-                        // result means they gave up, and the loop stops.
+                        // result means they gave up and the window is closing, so resuming stops
+                        // with the status the cancel left.
                         if (!Directory.Exists(Path.GetPathRoot(source)))
                         {
                             source = getNewPath("Source", source, destinationDrive);                       
@@ -796,7 +797,7 @@ namespace TotalCopier
                         }
 
                         if (source == null || destination == null)
-                            break;
+                            return;
                         // For a move whose source is gone but whose destination exists, the file
                         // is counted as already done and shown as completed without queueing. The
                         // LastWriteTime of a missing source still yields a value instead of

@@ -189,16 +189,18 @@ namespace TotalCopier
                     }
                     // Lines are queued only when the file had any. An empty file instead clears
                     // the operation, so the metadata line is written with an empty operation.
+                    // The job list shows the job as being undone before the copy starts, so the
+                    // worker's final status is not overwritten.
                     if (fileLines.Length > 0)
                     {
+                        updateMetaDataStatus("Undoing");
                         addItemsToListForClipboardCompleted();
                     }
                     else
                     {
                         operationFromClipboard = "";
+                        updateMetaDataStatus("Undoing");
                     }
-                    // Set after queuing so that the job list shows the job as being undone.
-                    updateMetaDataStatus("Undoing");
                 }
                 else
                 {

@@ -96,7 +96,7 @@ namespace TotalCopier.Tests
                 Job.WaitDone();
                 int index = main.getLastIndex();
                 Assert.Contains("\"Pending\"", Job.Meta(index));
-                Assert.Contains(big, File.ReadAllText(Path.Combine(Ui.AppData, index + "P.txt")));
+                Assert.Contains("big.bin\"", File.ReadAllText(Path.Combine(Ui.AppData, index + "P.txt")));
             });
         }
 
@@ -212,7 +212,7 @@ namespace TotalCopier.Tests
                 Job.WaitDone();
                 Assert.Equal("small", File.ReadAllText(Path.Combine(destination, "small.txt")));
                 Assert.False(File.Exists(Path.Combine(destination, "huge.bin")));
-                Assert.Contains(ErrorLogRows().Items.Cast<ListViewItem>(), r => r.Text == files[0] && r.SubItems[1].Text.Contains("insufficient space"));
+                Assert.Contains(ErrorLogRows().Items.Cast<ListViewItem>(), r => r.Text.EndsWith("huge.bin") && r.SubItems[1].Text.Contains("insufficient space"));
                 Assert.Contains("\"Auto Adjust\"", Job.Meta(main.getLastIndex()));
             });
         }

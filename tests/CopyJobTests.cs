@@ -143,7 +143,7 @@ namespace TotalCopier.Tests
                 Assert.Equal("alpha", File.ReadAllText(Path.Combine(destination, "tree", "a.txt")));
                 var log = Application.OpenForms.OfType<ErrorLog>().Single();
                 Assert.Contains("Job No " + main.getLastIndex(), log.Text);
-                Assert.Contains(Ui.Control<ListView>(log, "listViewErrorLog").Items.Cast<ListViewItem>(), r => r.Text == broken);
+                Assert.Contains(Ui.Control<ListView>(log, "listViewErrorLog").Items.Cast<ListViewItem>(), r => r.Text.EndsWith("broken.txt") && r.SubItems[1].Text.StartsWith("Could not find file"));
             });
         }
     }

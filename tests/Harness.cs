@@ -63,6 +63,9 @@ namespace TotalCopier.Tests
                 {
                     Answers.Clear();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { Field(f, "doNotAskForCancel", true); f.Close(); f.Dispose(); }
+                    // what the closed windows leave (a tray icon's balloon) is finalized while the display is still there
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
                 }
             }));
             error?.Throw();
@@ -204,8 +207,18 @@ namespace TotalCopier.Tests
             var data = new DataObject(DataFormats.FileDrop, paths);
             data.SetData("Preferred DropEffect", new MemoryStream(BitConverter.GetBytes(cut ? 2 : 5)));
             Clipboard.SetDataObject(data, true);
-            Ui.Call(main, "pasteToFolder", destination);
+            Folder(destination);
+            Item(main, "menuItemPaste").PerformClick();
         }
+
+        /// <summary>Answers the next folder dialog with the folder.</summary>
+        public static void Folder(string destination) => Ui.When(f => f.GetType().Name == "DialogForm" && f.Visible, f =>
+        {
+            ((FolderBrowserDialog)Ui.Field(f, "owner")).SelectedPath = destination;
+            Ui.Click(f, "OK");
+        });
+
+        public static ToolStripMenuItem Item(object form, string name) => (ToolStripMenuItem)Ui.Field(form, name);
 
         public static Performer Window => Application.OpenForms.OfType<Performer>().FirstOrDefault(p => !p.IsDisposed);
 
