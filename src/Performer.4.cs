@@ -353,8 +353,9 @@ namespace TotalCopier
                     for (int i = 0; i < FileList.Length; i++)
                     {
                         // The flag is raised before the last entry is processed so that AddItems
-                        // for that entry sees the list as complete.
-                        if (i == FileList.Length - 1)
+                        // for that entry sees the list as complete; when loose files are still to
+                        // come, their batch below raises it instead.
+                        if (i == FileList.Length - 1 && addFilesPathToList.Count == 0)
                         {
                             isAllItemsAddingFinished = true;
                         }

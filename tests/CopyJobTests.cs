@@ -20,7 +20,11 @@ namespace TotalCopier.Tests
                 Ui.Write(Path.Combine(tree, "sub", "b.txt"), "beta");
                 string loose = Ui.Write(Path.Combine(Ui.Folder("loose"), "c.txt"), "gamma");
                 string destination = Ui.Folder("destination");
-                Job.Paste(main, destination, false, tree, loose);
+                Ui.Write(Path.Combine(destination, "tree", "sub", "b.txt"), "old");
+                Ui.Write(Path.Combine(destination, "c.txt"), "old");
+                Ui.Once<PromteDialog>(d => Ui.Click(d, "Overwrite"));
+                Ui.Once<PromteDialog>(d => Ui.Click(d, "Overwrite"));
+                Job.Paste(main, destination, false, loose, tree);
                 Job.WaitDone();
                 Assert.Equal("alpha", File.ReadAllText(Path.Combine(destination, "tree", "a.txt")));
                 Assert.Equal("beta", File.ReadAllText(Path.Combine(destination, "tree", "sub", "b.txt")));
