@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -8,19 +7,6 @@ namespace TotalCopier
 {
     public partial class DriveNotFound : Form
     {
-        [DllImport("kernel32.dll")]
-        private static extern long GetVolumeInformation(string PathName,
-            StringBuilder VolumeNameBuffer,
-            uint VolumeNameSize,
-            ref uint VolumeSerialNumber,
-            ref uint MaximumComponentLength,
-            ref uint FileSystemFlags,
-            StringBuilder FileSystemNameBuffer,
-            uint FileSystemNameSize);
-
-        /// <summary>
-        /// "&Cancel" unless OK or "Cancel and add to pending" closed the dialog
-        /// </summary>
         private string response = "&Cancel";
         private string driveRoot;
         private string currentPath;
@@ -77,7 +63,7 @@ namespace TotalCopier
             StringBuilder volLabel = new StringBuilder(256);
             UInt32 volFlags = 0;
             StringBuilder fsName = new StringBuilder(256);
-            if (GetVolumeInformation(root.Substring(0, 1) + @":\", volLabel, (uint)volLabel.Capacity, ref serialNum, ref maxCompLen, ref volFlags, fsName, (uint)fsName.Capacity) == 0)
+            if (Performer.GetVolumeInformation(root.Substring(0, 1) + @":\", volLabel, (uint)volLabel.Capacity, ref serialNum, ref maxCompLen, ref volFlags, fsName, (uint)fsName.Capacity) == 0)
             {
                 return null;
             }

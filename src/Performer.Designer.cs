@@ -13,7 +13,7 @@ namespace TotalCopier {
     using ColorProgressBar;
     public partial class Performer: Form {
         [DllImport("kernel32.dll")]
-        private static extern long GetVolumeInformation(string PathName,
+        internal static extern long GetVolumeInformation(string PathName,
             StringBuilder VolumeNameBuffer,
             uint VolumeNameSize,
             ref uint VolumeSerialNumber,
@@ -266,6 +266,7 @@ namespace TotalCopier {
             this.panelMain = new System.Windows.Forms.Panel();
             this.labelTitle = new System.Windows.Forms.Label();
             this.lblSpeedIndicator = new System.Windows.Forms.Label();
+            this.lblTotalRemainingTimeTxt = new TotalCopier.TransparentLabel();
             this.lblFrom = new System.Windows.Forms.Label();
             this.lblFromTxt = new System.Windows.Forms.Label();
             this.lblTo = new System.Windows.Forms.Label();
@@ -468,6 +469,7 @@ namespace TotalCopier {
             this.panelMain.BackColor = System.Drawing.Color.Transparent;
             this.panelMain.Controls.Add(this.labelTitle);
             this.panelMain.Controls.Add(this.lblSpeedIndicator);
+            this.panelMain.Controls.Add(this.lblTotalRemainingTimeTxt);
             this.panelMain.Controls.Add(this.lblFrom);
             this.panelMain.Controls.Add(this.lblFromTxt);
             this.panelMain.Controls.Add(this.lblTo);
@@ -513,6 +515,13 @@ namespace TotalCopier {
             this.lblSpeedIndicator.Name = "lblSpeedIndicator";
             this.lblSpeedIndicator.Size = new System.Drawing.Size(150, 15);
             this.lblSpeedIndicator.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            // 
+            // lblTotalRemainingTimeTxt
+            // 
+            this.lblTotalRemainingTimeTxt.Location = new System.Drawing.Point(140, 4);
+            this.lblTotalRemainingTimeTxt.Name = "lblTotalRemainingTimeTxt";
+            this.lblTotalRemainingTimeTxt.Size = new System.Drawing.Size(120, 15);
+            this.lblTotalRemainingTimeTxt.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
             // lblFrom
             // 

@@ -25,6 +25,8 @@ namespace TotalCopier.Tests
 
         static void start()
         {
+            // %AppData% is XDG_CONFIG_HOME under Mono; HKEY_CURRENT_USER lives in the folder of
+            // Mono's KeyHandler.user_store (~/.mono/registry, taken from HOME at start).
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
             typeof(Microsoft.Win32.Registry).Assembly.GetType("Microsoft.Win32.KeyHandler")
                 .GetField("user_store", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Path.Combine(Home, "registry"));
