@@ -16,13 +16,23 @@ namespace TotalCopier.Tests
         {
             Ui.Run(() =>
             {
-                Job.Setting("BZ", "65536");
+                Job.Setting("BZ", "16384");
                 try { body(); }
                 finally { Job.Setting("BZ", "1048576"); }
             });
         }
 
         static long Copied(Performer job) => (long)Ui.Field(job, "currentFileCopiedInByteForProgressBar");
+
+        /// <summary>Pauses the job in the middle of its large file.</summary>
+        static Performer Paused()
+        {
+            var job = Job.WaitCopying();
+            Job.Push(job, "btnPause");
+            Ui.Pump(300);
+            Assert.InRange(Copied(job), 1, Large - 1);
+            return job;
+        }
 
         [Fact]
         public void PauseStopsTheCopyUntilResumed()
@@ -33,13 +43,10 @@ namespace TotalCopier.Tests
                 string big = Job.Big(Path.Combine(Ui.Folder("source"), "big.bin"), Large);
                 string destination = Ui.Folder("destination");
                 Job.Paste(main, destination, false, big);
-                var job = Job.WaitCopying();
-                Job.Push(job, "btnPause");
-                Ui.Pump(300);
+                var job = Paused();
                 long paused = Copied(job);
                 Ui.Pump(500);
                 Assert.Equal(paused, Copied(job));
-                Assert.True(paused < Large);
                 Job.Push(job, "btnPause");
                 Job.WaitDone();
                 Assert.Equal(Large, new FileInfo(Path.Combine(destination, "big.bin")).Length);
@@ -57,7 +64,9 @@ namespace TotalCopier.Tests
                 string small = Ui.Write(Path.Combine(folder, "small.txt"), "small");
                 string destination = Ui.Folder("destination");
                 Job.Paste(main, destination, false, big, small);
-                Job.Push(Job.WaitCopying(), "btnSkip");
+                var job = Paused();
+                Job.Push(job, "btnSkip");
+                Job.Push(job, "btnPause");
                 Job.WaitDone();
                 Assert.False(File.Exists(Path.Combine(destination, "big.bin")));
                 Assert.Equal("small", File.ReadAllText(Path.Combine(destination, "small.txt")));
@@ -74,7 +83,7 @@ namespace TotalCopier.Tests
                 string destination = Ui.Folder("destination");
                 Job.Paste(main, destination, false, big);
                 Ui.Press("Yes", "Do you want to close this window?");
-                Job.Push(Job.WaitCopying(), "btnCancel");
+                Job.Push(Paused(), "btnCancel");
                 Job.WaitDone();
                 int index = main.getLastIndex();
                 Assert.Contains("\"Cancelled\"", Job.Meta(index));
@@ -91,7 +100,7 @@ namespace TotalCopier.Tests
                 var main = Job.Main();
                 string big = Job.Big(Path.Combine(Ui.Folder("source"), "big.bin"), Large);
                 Job.Paste(main, Ui.Folder("destination"), false, big);
-                var job = Job.WaitCopying();
+                var job = Paused();
                 ((ContextMenuStrip)Ui.Field(job, "contextMenuStipOnCancel")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Cancel and add to pending").PerformClick();
                 Job.WaitDone();
                 int index = main.getLastIndex();
@@ -119,8 +128,7 @@ namespace TotalCopier.Tests
                 }).ToArray();
                 string destination = Ui.Folder("destination");
                 Job.Paste(main, destination, false, new[] { big }.Concat(files).ToArray());
-                var job = Job.WaitCopying();
-                Job.Push(job, "btnPause");
+                var job = Paused();
                 var queue = job.pendingTaskListView;
                 Func<string> order = () => string.Join(" ", queue.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Func<string> selected = () => string.Join(" ", queue.SelectedItems.Cast<ListViewItem>().Select(i => i.Text));
