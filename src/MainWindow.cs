@@ -144,24 +144,17 @@ namespace TotalCopier
             trayMenu.Show(buttonMenu, 0, buttonMenu.Height);
         }
 
-        private void MenuItemPaste_Click(object sender, EventArgs e)
-        {
-            if (checkFiles(getClipboardFiles()))
-            {
-                string destination = askForFolder();
-                if (destination != null)
-                    pasteToFolder(destination);
-            }
-        }
-
         /// <summary>
-        /// Starts a job with the clipboard's files: a move after a cut ("Preferred DropEffect" 2),
-        /// else a copy.
+        /// Starts a job with the clipboard's files in the folder the user picks: a move after a cut
+        /// ("Preferred DropEffect" 2), else a copy.
         /// </summary>
-        private void pasteToFolder(string destination)
+        private void MenuItemPaste_Click(object sender, EventArgs e)
         {
             StringCollection files = getClipboardFiles();
             if (!checkFiles(files))
+                return;
+            string destination = askForFolder();
+            if (destination == null)
                 return;
             string operation = "Copy";
             MemoryStream dropEffect = Clipboard.GetData("Preferred DropEffect") as MemoryStream;
