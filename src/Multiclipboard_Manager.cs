@@ -56,13 +56,16 @@ namespace TotalCopier
             string content = "";//holds the content
 
             /// before boot process first store current clipboard data inside a global variable and after all operation i.e. when closing the form set it again
-            if (Clipboard.GetData(DataFormats.FileDrop) == null)
+            // The whole clipboard is kept, in every format, so text or an image the user copied
+            // comes back as well as a file list.
+            IDataObject clipboardData = Clipboard.GetDataObject();
+            if (clipboardData == null || clipboardData.GetFormats().Length == 0)
             {
                 isCurrentClipboardIsEmpty = true;
             }
             else
             {
-                currentClipboard = Clipboard.GetData(DataFormats.FileDrop);
+                currentClipboard = clipboardData;
             }
 
             /// set the clipboard no data
@@ -103,26 +106,26 @@ namespace TotalCopier
             /// after the completion reload the original clipboard
             if (isCurrentClipboardIsEmpty)
             {
-                // Clipboard errors while restoring are ignored, so a failure leaves the saved set
-                // on the clipboard instead of the user's data.
+                // A failure while restoring is shown, since the saved set then stays on the
+                // clipboard instead of the user's data.
                 try
                 {
                     Clipboard.Clear();
                 }
                 catch (Exception ex)
                 {
-                    //does nothing
+                    MessageBox.Show(ex.Message, getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else
             {
                 try
                 {
-                    Clipboard.SetData(DataFormats.FileDrop, currentClipboard);
+                    Clipboard.SetDataObject(currentClipboard, true);
                 }
                 catch (Exception ex)
                 {
-                    //do nothing
+                    MessageBox.Show(ex.Message, getAppName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
 

@@ -135,7 +135,10 @@ namespace TotalCopier.Tests
                 save[0].PerformClick();
                 Assert.Equal(new[] { 3, 1 }, main.liveClipboardList);
 
+                // the manager puts back what the user copied, text included
+                Clipboard.SetText("copied text");
                 Job.Item(main, "menuItemMultiClipboard").PerformClick();
+                Assert.Equal("copied text", Clipboard.GetText());
                 var manager = Application.OpenForms.OfType<Multiclipboard_Manager>().Single();
                 var rows = Ui.Control<ListView>(manager, "listView1").Items.Cast<ListViewItem>().ToList();
                 Assert.Equal(new[] { "3", "1" }, rows.Select(r => r.Text));
