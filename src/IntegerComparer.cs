@@ -59,9 +59,11 @@ namespace TotalCopier
                 }
                 else if ((itemx.SubItems[2].Text.Equals("") || itemy.SubItems[2].Text.Equals("")))
                 {
-                    if (SortOrder.Equals(SortOrder.Ascending))
+                    // Ascending puts a row without a size first; two such rows compare by the
+                    // column's text.
+                    if (SortOrder.Equals(SortOrder.Ascending) && !itemx.SubItems[2].Text.Equals(itemy.SubItems[2].Text))
                     {
-                        return -1;
+                        return itemx.SubItems[2].Text.Equals("") ? -1 : 1;
                     }
                     returnVal = String.Compare(itemx.SubItems[columnIndex].Text.ToUpper(), itemy.SubItems[columnIndex].Text.ToUpper());
 

@@ -244,10 +244,9 @@ namespace TotalCopier
             }
             catch (ArgumentException ex)
             {
-                // DriveInfo rejects a UNC root such as a share path with an ArgumentException, so
-                // this message text is what marks the path as a network path; a change in the
-                // framework's wording would turn every network path into a local one.
-                if (ex.Message.Contains("Object must be a root directory"))
+                // DriveInfo rejects a UNC root such as a share path with an ArgumentException; the
+                // root itself, not the message text, marks the path as a network path.
+                if (Path.GetPathRoot(path).StartsWith("\\\\"))
                 {
                     return true;
                 }

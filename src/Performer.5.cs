@@ -226,12 +226,13 @@ namespace TotalCopier
         {
             try
             {
-                SJWNW = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "SJWNW", 1).ToString();
-                DNSIST = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "DNSIST", 1).ToString();
-                PSAC = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "PSAC", 0).ToString();
-                BZ = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "BZ", "1048576").ToString();
-                RNRFO = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFO", "_Old").ToString();
-                RNRFN = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFN", "_New").ToString();
+                // GetValue gives null, not the default, while the key itself is missing (first run).
+                SJWNW = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "SJWNW", 1) ?? 1).ToString();
+                DNSIST = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "DNSIST", 1) ?? 1).ToString();
+                PSAC = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "PSAC", 0) ?? 0).ToString();
+                BZ = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "BZ", "1048576") ?? "1048576").ToString();
+                RNRFO = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFO", "_Old") ?? "_Old").ToString();
+                RNRFN = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFN", "_New") ?? "_New").ToString();
                 try
                 {
                     // A stored "abc" or an overflowing value throws here and falls back to the 1
@@ -958,6 +959,11 @@ namespace TotalCopier
                                 break;
                             }
                         case "Pending":
+                            {
+                                mainWindowObject.myFinished(false, thisJobIndex);
+                                break;
+                            }
+                        case "Error":
                             {
                                 mainWindowObject.myFinished(false, thisJobIndex);
                                 break;

@@ -37,8 +37,8 @@ namespace TotalCopier
                 // the window minimises to the taskbar as usual.
                 if (WindowState == FormWindowState.Minimized && DNSIST.Equals("1"))
                 {
-                    // Each minimise creates fresh menu items and inserts them at positions 0 to 2,
-                    // so items from an earlier minimise stay in the menu below the new ones.
+                    // Each minimise replaces the menu's items with fresh ones at positions 0 to 2.
+                    this.trayMenu.MenuItems.Clear();
                     this.menuItemRestore = new MenuItem("Restore", new EventHandler(this.MenuItemRestore_Click));
                     this.menuItemPauseResume = new MenuItem("Pause", new EventHandler(this.MenuItemPauseResume_Click));
                     this.menuItemCancel = new MenuItem("Cancel", new EventHandler(this.MenuItemCancel_Click));
@@ -101,14 +101,17 @@ namespace TotalCopier
             {
                 trayIcon.Visible = true;
 
-                // Draws onto a shared bitmap, and the handle is taken before the text is drawn, so
-                // the text may not appear in the returned icon; the handle is stored in a field
-                // and is not released here.
+                // Draws onto a shared bitmap and takes the handle once the text is drawn; the
+                // handle is stored in a field and is not released here.
                 graphics = Graphics.FromImage(bitmap);
+                float fontSize = 14f;
+                using (System.Drawing.Font font = new System.Drawing.Font("Calibri", fontSize, System.Drawing.FontStyle.Bold))
+                {
+                    graphics.DrawString(text, font, brush, 0, 1f);
+                }
+                graphics.Dispose();
                 hIcon = bitmap.GetHicon();
                 Icon icon = Icon.FromHandle(hIcon);
-                float fontSize = 14f;
-                graphics.DrawString(text, new System.Drawing.Font("Calibri", fontSize, System.Drawing.FontStyle.Bold), brush, 0, 1f);
                 return icon;
             }
             catch (Exception ex)
@@ -134,7 +137,12 @@ namespace TotalCopier
                 sf.Alignment = StringAlignment.Center;
                 // A zero-size rectangle with centred alignment centres the text on x = 10 without
                 // clipping it.
-                canvas.DrawString(value, new Font("Lucida Sans Unicode", 11, System.Drawing.FontStyle.Regular), new SolidBrush(Color.White), new RectangleF(10, 0, 0, 0), sf);
+                using (Font font = new Font("Lucida Sans Unicode", 11, System.Drawing.FontStyle.Regular))
+                using (SolidBrush textBrush = new SolidBrush(Color.White))
+                {
+                    canvas.DrawString(value, font, textBrush, new RectangleF(10, 0, 0, 0), sf);
+                }
+                canvas.Dispose();
 
                 return Icon.FromHandle(iconBitmap.GetHicon());
             }

@@ -1093,10 +1093,11 @@ namespace TotalCopier
                     case MoveDirection.Up:
                         // Working top to bottom means an item moves up before the selected item
                         // below it, so a block of adjacent selected items stays in order. An item
-                        // already at index 0 stays where it is.
+                        // already at index 0, or below a selected item that stayed, stays where it
+                        // is.
                         foreach (ListViewItem item in sender.SelectedItems)
                         {
-                            if (!item.Index.Equals(0))
+                            if (!item.Index.Equals(0) && !sender.Items[item.Index - 1].Selected)
                             {
                                 int index = item.Index;
                                 sender.Items.RemoveAt(index);
@@ -1116,7 +1117,7 @@ namespace TotalCopier
                         // moves first, so it does not collide with the item above it.
                         for (int i = sender.SelectedItems.Count; i > 0; i--)
                         {
-                            if (!sender.SelectedItems[i - 1].Index.Equals(sender.Items.Count - 1))
+                            if (!sender.SelectedItems[i - 1].Index.Equals(sender.Items.Count - 1) && !sender.Items[sender.SelectedItems[i - 1].Index + 1].Selected)
                             {
                                 ListViewItem toMove = sender.SelectedItems[i - 1];
                                 int index = sender.SelectedItems[i - 1].Index;
@@ -1133,16 +1134,20 @@ namespace TotalCopier
                     #region < Top >
 
                     case MoveDirection.Top:
+                        // Each item goes just below the ones already moved, so the selection keeps
+                        // its order.
+                        int top = 0;
                         foreach (ListViewItem item in sender.SelectedItems)
                         {
-                            if (!item.Index.Equals(0))
+                            if (!item.Index.Equals(top))
                             {
                                 int index = item.Index;
                                 sender.Items.RemoveAt(index);
-                                sender.Items.Insert(0, item);
+                                sender.Items.Insert(top, item);
                                 item.Selected = true;
                                 item.EnsureVisible();
                             }
+                            top++;
                         }
                         break;
 
@@ -1151,19 +1156,21 @@ namespace TotalCopier
                     #region < Bottom >
 
                     case MoveDirection.Bottom:
+                        // Each item goes just above the ones already moved, so the selection keeps
+                        // its order.
+                        int bottom = sender.Items.Count - 1;
                         for (int i = sender.SelectedItems.Count; i > 0; i--)
                         {
-                            if (!sender.SelectedItems[i - 1].Index.Equals(sender.Items.Count - 1))
+                            if (!sender.SelectedItems[i - 1].Index.Equals(bottom))
                             {
                                 ListViewItem toMove = sender.SelectedItems[i - 1];
                                 int index = sender.SelectedItems[i - 1].Index;
                                 sender.Items.RemoveAt(index);
-                                // The item has already been removed, so Items.Count is the last
-                                // position.
-                                sender.Items.Insert(sender.Items.Count , toMove);
+                                sender.Items.Insert(bottom, toMove);
                                 toMove.Selected = true;
                                 toMove.EnsureVisible();
                             }
+                            bottom--;
                         }
                         break;
 

@@ -22,6 +22,16 @@ namespace TotalCopier.Tests
         }
 
         [Fact]
+        public void SortingAscendingPutsARowWithoutASizeFirstWhicheverWayItIsAsked()
+        {
+            var sized = new ListViewItem(new[] { "a", "p", "1 B", "t" });
+            var unsized = new ListViewItem(new[] { "b", "p", "", "t" });
+            var comparer = new IntegerComparer(0, SortOrder.Ascending);
+            Assert.Equal(-1, comparer.Compare(unsized, sized));
+            Assert.Equal(1, comparer.Compare(sized, unsized));
+        }
+
+        [Fact]
         public void SavedLinesSplitIntoTheirQuotedFields()
         {
             Ui.Run(() =>
