@@ -70,14 +70,19 @@ namespace TotalCopier
                         totalFileCnt--;
                         totalFilesSize -= Convert.ToInt64(listItems[i].SubItems[2].Tag.ToString());
                     }
-                    // If the queue worker is already busy, the method returns without closing the
-                    // form, and listItems is left as it was.
+                    // If the queue worker is already busy, the batch is dropped and the method
+                    // returns without closing the form; otherwise the form closes.
                     if (backgroundWorkerForAssignQueue.IsBusy)
                     {
+                        listItems.Clear();
+                        promtDialogListView.listViewAlreadyExisitList.Items.Clear();
+                        isListGeneratingWorking = false;
+                        doesRunTimeAddingItems = false;
                         return;
                     }
                     doNotAskForCancel = true;
                     Close();
+                    return;
                 }
 
                 // BeginUpdate and SuspendLayout stop the list from redrawing once per item during
@@ -97,6 +102,7 @@ namespace TotalCopier
                     timerForStatusIndicator.Stop(); //stop timer for status indicator
                     doNotAskForCancel = true;
                     Close(); //close current form
+                    return;
                 }
                 else if (collisionAction.Equals("ApplyAndContinue", StringComparison.OrdinalIgnoreCase) && !doesRunTimeAddingItems) //apply same operation to all collided files
                 {
@@ -133,6 +139,10 @@ namespace TotalCopier
                                             totalFileCnt--;
                                             totalFilesSize -= (long)pendingTaskListView.Items[i].SubItems[2].Tag;
                                             pendingTaskListView.Items[i].Remove();
+                                            // The next item now sits at index i, so it is
+                                            // matched from the first collision row again.
+                                            i--;
+                                            break;
                                         }
                                         else if (responseToAlreadyExistFiles.Equals("Overwrite", StringComparison.OrdinalIgnoreCase) || responseToAlreadyExistFiles.Equals("Overwrite If Updated", StringComparison.OrdinalIgnoreCase)) //overwrite
                                         {
@@ -146,9 +156,7 @@ namespace TotalCopier
                                 }
                                 catch (System.Exception error)
                                 {
-                                    // The error row is labelled from the pending list at index j,
-                                    // the collision index, not i.
-                                    ListViewItem errorLog = new ListViewItem(pendingTaskListView.Items[j].Text);
+                                    ListViewItem errorLog = new ListViewItem(pendingTaskListView.Items[i].Text);
                                     errorLog.SubItems.Add(error.Message);
                                     errorLog.SubItems.Add((DateTime.Now).ToString());
                                     if (listViewErrorLog.InvokeRequired)
@@ -215,6 +223,10 @@ namespace TotalCopier
                                             totalFileCnt--;
                                             totalFilesSize -= (long)pendingTaskListView.Items[i].SubItems[2].Tag;
                                             pendingTaskListView.Items[i].Remove();
+                                            // The next item now sits at index i, so it is
+                                            // matched from the first collision row again.
+                                            i--;
+                                            break;
                                         }
                                         else if (responseToAlreadyExistFiles.Equals("Overwrite", StringComparison.OrdinalIgnoreCase) || responseToAlreadyExistFiles.Equals("Overwrite If Updated", StringComparison.OrdinalIgnoreCase)) //overwrite
                                         {
@@ -228,7 +240,7 @@ namespace TotalCopier
                                 }
                                 catch (System.Exception error)
                                 {
-                                    ListViewItem errorLog = new ListViewItem(pendingTaskListView.Items[j].Text);
+                                    ListViewItem errorLog = new ListViewItem(pendingTaskListView.Items[i].Text);
                                     errorLog.SubItems.Add(error.Message);
                                     errorLog.SubItems.Add((DateTime.Now).ToString());
                                     if (listViewErrorLog.InvokeRequired)
@@ -499,10 +511,9 @@ namespace TotalCopier
                                 lblSourcePathTextInAllFileFreeSpaceChacker.Text = pendingTaskListView.Items[pendingTaskListView.Items.Count - 1].SubItems[1].Text;
                             }
                             lblDestinationPathTextInAllFileFreeSpaceChecker.Text = destinationGlobal;
-                            // Inside the loop, the exit test compares free space with the full
-                            // totalFilesSize and ignores doNotConsiderThisFileSize, so it is
-                            // stricter than the entry check.
-                            if (freeSpaceAvailableAtDestination > totalFilesSize)
+                            // Inside the loop, the exit test counts doNotConsiderThisFileSize as
+                            // the entry check does.
+                            if (freeSpaceAvailableAtDestination > totalFilesSize - doNotConsiderThisFileSize)
                             {
                                 if (isNanoWindow)
                                 {

@@ -237,7 +237,7 @@
                                 {
                                     try
                                     {
-                                        completedFilesForResumeIntrupptedJob.Remove(destinationPath);
+                                        completedFilesForResumeIntrupptedJob.RemoveAt(completedFilesForResumeIntrupptedJob.FindIndex(element => element.Equals(destinationPath, StringComparison.OrdinalIgnoreCase)));
                                     }
                                     catch (Exception exp)
                                     {
@@ -281,10 +281,10 @@
                                 if (File.Exists(destinationPath) && collisionActionForThisFile.Equals("Skip"))
                                 {
                                     completedFilesCnt += 1;
-                                    completedTaskListView.Items.Add(completed);
                                     totalByteCopied += currentFileSizeInByteForProgressBar;
                                     this.Invoke((MethodInvoker)delegate
                                     {
+                                        completedTaskListView.Items.Add(completed);
                                         CurrentProgressBar.Value = 0;
 
                                     });
@@ -712,9 +712,10 @@
                                         //do skip
                                         isSkipPress = false;
                                         // For a small file nothing has been written yet, so the
-                                        // whole size is added. The stream closes only tidy up
-                                        // after an earlier large file, and their errors are
-                                        // ignored.
+                                        // whole size is added and the destination, which may be
+                                        // the user's own file, is left alone. The stream closes
+                                        // only tidy up after an earlier large file, and their
+                                        // errors are ignored.
                                         totalByteCopied += (currentFileSizeInByteForProgressBar - currentFileCopiedInByteForProgressBar);
                                         completedFilesCnt += 1;
                                         insertToCompletedFiles(SourceFileFullPath, destinationPath, currentFileOperation.Trim(), collisionActionForThisFile, currentSourceFileVolumeId, currentDestinationFileVolumeId, originalDestinationPath);
@@ -752,14 +753,16 @@
                                         {
                                             // Clearing attributes lets a read-only partial
                                             // destination be deleted.
-                                            File.SetAttributes(destinationPath, FileAttributes.Normal);
+                                            if (currentFileCopiedInByteForProgressBar > 0)
+                                                File.SetAttributes(destinationPath, FileAttributes.Normal);
                                         }
                                         catch (Exception)
                                         {
                                         }
                                         try
                                         {
-                                            new FileInfo(destinationPath).Delete();
+                                            if (currentFileCopiedInByteForProgressBar > 0)
+                                                new FileInfo(destinationPath).Delete();
                                         }
                                         catch (Exception exp)
                                         {
@@ -1066,6 +1069,15 @@
                                     }
                                     catch (System.Exception exp)
                                     {
+                                        // A source opened before the destination failed is
+                                        // closed, so the file is not left locked.
+                                        try
+                                        {
+                                            sr.Close();
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
                                         {
                                             ListViewItem error = new ListViewItem(SourceFileFullPath);
                                             error.SubItems.Add(exp.Message);
@@ -1089,6 +1101,8 @@
                                         insertToCompletedFiles(SourceFileFullPath, destinationPath, currentFileOperation.Trim(), collisionActionForThisFile, currentSourceFileVolumeId, currentDestinationFileVolumeId, originalDestinationPath);
                                         continue;
                                     }
+                                    // Set only when the whole file has been read and written.
+                                    bool isCopiedToEnd = false;
                                     while (true)
                                     {
                                         try
@@ -1115,6 +1129,16 @@
                                                         else if (worker.CancellationPending)
                                                         {
                                                             e.Cancel = true;
+                                                            try
+                                                            {
+                                                                binaryReader.Close();
+                                                                binaryWriter.Close();
+                                                                sw.Close();
+                                                                sr.Close();
+                                                            }
+                                                            catch (Exception)
+                                                            {
+                                                            }
                                                             return;
                                                         }
                                                     }
@@ -1190,20 +1214,20 @@
                                                 int returnBytes = binaryReader.Read(buf, 0, maxBuff);//read return the number of byte to write =>for source content
                                                 if (returnBytes <= 0)
                                                 {
+                                                    isCopiedToEnd = true;
                                                     break;
                                                 }
                                                 if (returnBytes < maxBuff)//last block is smaller than the buffer
                                                 {
-                                                    // The last read returns fewer bytes than the buffer
-                                                    // holds, so the write length is cut to what remains
-                                                    // of the file: total size minus bytes already
-                                                    // copied. For example, with a 20,000,000-byte file
-                                                    // and 19,500,000 bytes already copied, maxBuff
-                                                    // becomes 500,000 and only the tail is written.
-                                                    // maxBuff stays at that value for any later turn of
-                                                    // the loop; the next read returning 0 ends the loop
-                                                    // at the returnBytes check.
-                                                    maxBuff = (int)currentFileSizeInByteForProgressBar - (int)currentFileCopiedInByteForProgressBar;
+                                                    // A read that returns fewer bytes than the buffer
+                                                    // holds, such as the last one, cuts the write length
+                                                    // to the bytes actually read, even when the file is
+                                                    // no longer the size it was listed with. For example,
+                                                    // with 500,000 bytes left maxBuff becomes 500,000
+                                                    // and only the tail is written. maxBuff stays at that
+                                                    // value for any later turn of the loop; the next read
+                                                    // returning 0 ends the loop at the returnBytes check.
+                                                    maxBuff = returnBytes;
                                                 }
                                                 //check if user pressed cancel
                                                 if (btnCancel.Text.Equals("Canceling"))
@@ -1422,7 +1446,7 @@
                                                     error.SubItems.Add(exp.Message);
                                                     error.SubItems.Add(DateTime.Now.ToString());
                                                     notCopiedFilesCount += 1;
-                                                    totalByteCopied += currentFileSizeInByteForProgressBar;
+                                                    totalByteCopied += currentFileSizeInByteForProgressBar - currentFileCopiedInByteForProgressBar;
                                                     if (listViewErrorLog.InvokeRequired)
                                                     {
                                                         listViewErrorLog.Invoke((MethodInvoker)delegate
@@ -1448,8 +1472,8 @@
                                                 // directory is a real error, not an unplugged drive.
                                                 // The file is logged, counted as not copied,
                                                 // recorded as completed, and the chunk loop is left.
-                                                // Its full size is added to totalByteCopied so the
-                                                // overall progress still reaches the job total.
+                                                // The rest of its size is added to totalByteCopied so
+                                                // the overall progress still reaches the job total.
                                                 break;//out of the loop for in case of the destination deleted error will be made
                                             }
 
@@ -1575,7 +1599,7 @@
                                                     error.SubItems.Add(exp.Message);
                                                     error.SubItems.Add(DateTime.Now.ToString());
                                                     notCopiedFilesCount += 1;
-                                                    totalByteCopied += currentFileSizeInByteForProgressBar;
+                                                    totalByteCopied += currentFileSizeInByteForProgressBar - currentFileCopiedInByteForProgressBar;
                                                     if (listViewErrorLog.InvokeRequired)
                                                     {
                                                         listViewErrorLog.Invoke((MethodInvoker)delegate
@@ -1722,7 +1746,7 @@
                                                     error.SubItems.Add(exp.Message);
                                                     error.SubItems.Add(DateTime.Now.ToString());
                                                     notCopiedFilesCount += 1;
-                                                    totalByteCopied += currentFileSizeInByteForProgressBar;
+                                                    totalByteCopied += currentFileSizeInByteForProgressBar - currentFileCopiedInByteForProgressBar;
                                                     if (listViewErrorLog.InvokeRequired)
                                                     {
                                                         listViewErrorLog.Invoke((MethodInvoker)delegate
@@ -1750,10 +1774,9 @@
                                         }
                                         catch (System.Exception exp)
                                         {
-                                            // The whole text of the exception is compared, not its
-                                            // Message. A match ends the worker without logging and
-                                            // without setting e.Cancel.
-                                            if (exp.ToString().Equals("Cannot access a closed file."))
+                                            // Streams closed by a cancel end the worker without
+                                            // logging and without setting e.Cancel.
+                                            if (exp is ObjectDisposedException)
                                             {
                                                 return;
                                             }
@@ -1762,7 +1785,7 @@
                                                 error.SubItems.Add(exp.Message);
                                                 error.SubItems.Add(DateTime.Now.ToString());
                                                 notCopiedFilesCount += 1;
-                                                totalByteCopied += currentFileSizeInByteForProgressBar;
+                                                totalByteCopied += currentFileSizeInByteForProgressBar - currentFileCopiedInByteForProgressBar;
                                                 if (listViewErrorLog.InvokeRequired)
                                                 {
                                                     listViewErrorLog.Invoke((MethodInvoker)delegate
@@ -1823,10 +1846,12 @@
                                         completedTaskListView.Items.Add(completed);
                                     });
                                     // isAddToPending marks a run that is only re-queuing items. In
-                                    // that mode the completed count, the completed record and the
-                                    // move deletion are all skipped, though the item is still
-                                    // added to completedTaskListView above.
-                                    if (!isAddToPending)//only add the count if its real(i.e normal copying)
+                                    // that mode, and after a skip, cancel or error (which record
+                                    // the file themselves or not at all), the completed count, the
+                                    // completed record and the move deletion are all skipped,
+                                    // though the item is still added to completedTaskListView
+                                    // above.
+                                    if (!isAddToPending && isCopiedToEnd)//only add the count if its real(i.e normal copying)
                                     {
                                         completedFilesCnt += 1;
                                         insertToCompletedFiles(SourceFileFullPath, destinationPath, currentFileOperation.Trim(), collisionActionForThisFile, currentSourceFileVolumeId, currentDestinationFileVolumeId, originalDestinationPath);

@@ -305,7 +305,7 @@ namespace TotalCopier
                         // in the pending list, or is the file being copied now, sets addAllow. The
                         // file is then counted in alreadyExistFileCountOfRunTimeAdding and not
                         // queued again.
-                        addAllow = false;
+                        addAllow = doesRunTimeAddingItems && currentlyCopyingFileForRunTimeAddCheck.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase);
                         if (doesRunTimeAddingItems)
                         {
                             for (int x = 0; x < pendingTaskListView.Items.Count; x++)
@@ -528,7 +528,7 @@ namespace TotalCopier
                         }
                         
 
-                        addAllow = false;
+                        addAllow = doesRunTimeAddingItems && currentlyCopyingFileForRunTimeAddCheck.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase);
                         if (doesRunTimeAddingItems)
                         {
                             for (int x = 0; x < pendingTaskListView.Items.Count; x++)

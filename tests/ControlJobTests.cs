@@ -61,14 +61,26 @@ namespace TotalCopier.Tests
                 var main = Job.Main();
                 string folder = Ui.Folder("source");
                 string big = Job.Big(Path.Combine(folder, "big.bin"), Large);
+                string existing = Ui.Write(Path.Combine(folder, "existing.txt"), "new");
                 string small = Ui.Write(Path.Combine(folder, "small.txt"), "small");
                 string destination = Ui.Folder("destination");
-                Job.Paste(main, destination, false, big, small);
+                string inTheWay = Ui.Write(Path.Combine(destination, "existing.txt"), "old");
+                Ui.Once<PromteDialog>(d => Ui.Click(d, "Overwrite"));
+                Job.Paste(main, destination, false, big, existing, small);
                 var job = Paused();
+                Job.Push(job, "btnSkip");
+                // resumed and paused again while the skipped file is being put away (the window
+                // busy): the job waits before the next file, whose skip keeps the file in the way
+                Job.Push(job, "btnPause");
+                System.Threading.Thread.Sleep(500);
+                Job.Push(job, "btnPause");
+                Ui.Pump(500);
+                Assert.Equal(2, job.pendingTaskListView.Items.Count);
                 Job.Push(job, "btnSkip");
                 Job.Push(job, "btnPause");
                 Job.WaitDone();
                 Assert.False(File.Exists(Path.Combine(destination, "big.bin")));
+                Assert.Equal("old", File.ReadAllText(inTheWay));
                 Assert.Equal("small", File.ReadAllText(Path.Combine(destination, "small.txt")));
             });
         }
@@ -177,18 +189,40 @@ namespace TotalCopier.Tests
                 string big = Job.Big(Path.Combine(folder, "big.bin"), 4 * Large);
                 string e = Ui.Write(Path.Combine(folder, "e.txt"), "e");
                 string f = Ui.Write(Path.Combine(folder, "f.txt"), "f");
+                var old = new[] { "g.txt", "h.txt", "k.txt" }.Select(n => Ui.Write(Path.Combine(folder, n), "new")).ToArray();
                 string destination = Ui.Folder("destination");
+                foreach (string n in old) Ui.Write(Path.Combine(destination, Path.GetFileName(n)), "old");
                 Job.Paste(main, destination, false, big);
                 var job = Job.WaitCopying();
                 Ui.Once<Add_new_Task>(d => { Ui.Field(d, "files", new[] { e }); Ui.Click(d, "OK"); });
                 Job.Push(job, "btnAdd");
                 Assert.Contains(job.pendingTaskListView.Items.Cast<ListViewItem>(), i => i.Text == "e.txt");
+                Func<string> queue = () => string.Join(" ", job.pendingTaskListView.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Action<string, string[]> add = (answer, files) =>
+                {
+                    bool answered = false;
+                    Ui.Once<PromteDialog>(d => { answered = true; Ui.Click(d, answer); });
+                    Job.Paste(main, destination, false, files);
+                    Ui.WaitUntil(() => answered);
+                    Ui.Pump(300);
+                };
+                // skipped files that exist are all dropped, in a queue sorted the other way
+                Action sortByName = () => Ui.Call(job, "listView1_ColumnClick", job.pendingTaskListView, new ColumnClickEventArgs(0));
+                sortByName();
+                add("Skip", new[] { old[0], old[1] });
+                Assert.Equal("e.txt", queue());
+                sortByName();
+                // a cancelled addition leaves nothing for the next one
+                add("Cancel", new[] { old[2] });
+                Ui.Once<PromteDialog>(d => Ui.Click(d, "Overwrite"));
                 Job.Paste(main, destination, false, e, f);
                 Ui.WaitUntil(() => Ui.Messages.Any(m => m.StartsWith("This Files could not add because it is already exist in list")));
-                Assert.Equal("e.txt f.txt", string.Join(" ", job.pendingTaskListView.Items.Cast<ListViewItem>().Select(i => i.Text)));
+                Assert.Equal("e.txt f.txt", queue());
+                Job.Push(job, "btnSkip");
                 Job.WaitDone();
                 Assert.Equal("f", File.ReadAllText(Path.Combine(destination, "f.txt")));
-                Assert.Equal(3, Directory.GetFiles(destination).Length);
+                Assert.All(old, n => Assert.Equal("old", File.ReadAllText(Path.Combine(destination, Path.GetFileName(n)))));
+                Assert.Equal(5, Directory.GetFiles(destination).Length);
             });
         }
 

@@ -18,21 +18,24 @@ namespace TotalCopier.Tests
                 string tree = Ui.Folder("tree");
                 Ui.Write(Path.Combine(tree, "a.txt"), "alpha");
                 Ui.Write(Path.Combine(tree, "sub", "b.txt"), "beta");
+                string grown = Job.Big(Path.Combine(tree, "grown.bin"), 14000000);
                 string loose = Ui.Write(Path.Combine(Ui.Folder("loose"), "c.txt"), "gamma");
                 string destination = Ui.Folder("destination");
                 Ui.Write(Path.Combine(destination, "tree", "sub", "b.txt"), "old");
                 Ui.Write(Path.Combine(destination, "c.txt"), "old");
-                Ui.Once<PromteDialog>(d => Ui.Click(d, "Overwrite"));
+                // a large file that grows after it was listed is copied whole
+                Ui.Once<PromteDialog>(d => { File.AppendAllText(grown, "tail"); Ui.Click(d, "Overwrite"); });
                 Ui.Once<PromteDialog>(d => Ui.Click(d, "Overwrite"));
                 Job.Paste(main, destination, false, loose, tree);
                 Job.WaitDone();
                 Assert.Equal("alpha", File.ReadAllText(Path.Combine(destination, "tree", "a.txt")));
                 Assert.Equal("beta", File.ReadAllText(Path.Combine(destination, "tree", "sub", "b.txt")));
                 Assert.Equal("gamma", File.ReadAllText(Path.Combine(destination, "c.txt")));
+                Assert.Equal(14000004, new FileInfo(Path.Combine(destination, "tree", "grown.bin")).Length);
                 Assert.True(File.Exists(loose));
                 int index = main.getLastIndex();
-                Assert.Contains("\"Completed\" \"Copy\" \"3\"", Job.Meta(index));
-                Assert.Equal(3, Job.Completed(index).Length);
+                Assert.Contains("\"Completed\" \"Copy\" \"4\"", Job.Meta(index));
+                Assert.Equal(4, Job.Completed(index).Length);
             });
         }
 
@@ -74,9 +77,12 @@ namespace TotalCopier.Tests
                 string inTheWay = Ui.Write(Path.Combine(destination, "f.txt"), "old");
                 File.SetLastWriteTime(inTheWay, DateTime.Now.AddHours(-1));
                 Ui.Once<PromteDialog>(d => Ui.Click(d, answer));
+                int index = main.getLastIndex() + 1;
                 Job.Paste(main, destination, false, source);
                 Job.WaitDone();
                 Assert.Equal(kept, File.ReadAllText(inTheWay));
+                // a cancelled job, like a finished one, leaves no pending list to resume
+                Assert.False(File.Exists(Path.Combine(Ui.AppData, index + "P.txt")));
                 if (renamed != null)
                 {
                     Assert.Equal(kept == "new" ? "old" : "new", File.ReadAllText(Path.Combine(destination, renamed)));
