@@ -186,7 +186,7 @@ namespace TotalCopier {
         private long freeSpaceAvailableAtDestination;
         private DriveInfo driveInfo = null;
         private System.Windows.Forms.ListView collisionList;
-        private System.Windows.Forms.ListViewItem listOrg;
+        private System.Windows.Forms.ListViewItem undoRow;
         public string[] newFilesArray;
         DateTime elapsedTimeForCurrentFile;
         DateTime elapsedTimeForAllFile;

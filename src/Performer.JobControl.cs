@@ -84,10 +84,9 @@ namespace TotalCopier
 
                             // The volume ids are swapped with the paths so that a drive-letter
                             // lookup still matches the volume the path now points to.
-                            string tid = sourceVolumeId;
+                            string tempVolumeId = sourceVolumeId;
                             sourceVolumeId = destinationVolumeId;
-                            destinationVolumeId = tid;
-                            string originalDestinationath = "";
+                            destinationVolumeId = tempVolumeId;
 
                             Application.DoEvents();
                             // Keep the path as read (after the swap) for the error log, because
@@ -138,20 +137,19 @@ namespace TotalCopier
                                 // The Tag values carry the data the queue needs: the item holds
                                 // the source volume id, and the subitems hold the operation, the
                                 // byte size, the destination volume id and the collision action.
-                                listOrg = new ListViewItem(fileName, 0);
-                                listOrg.Tag = sourceVolumeId;
-                                listOrg.SubItems.Add(Path.GetDirectoryName(sourcePath)).Tag = operation.Trim();
-                                listOrg.SubItems.Add(size).Tag = filesize;
-                                listOrg.SubItems.Add(lastWriteTime).Tag = destinationVolumeId;
-                                originalDestinationath = destinationPath;
+                                undoRow = new ListViewItem(fileName, 0);
+                                undoRow.Tag = sourceVolumeId;
+                                undoRow.SubItems.Add(Path.GetDirectoryName(sourcePath)).Tag = operation.Trim();
+                                undoRow.SubItems.Add(size).Tag = filesize;
+                                undoRow.SubItems.Add(lastWriteTime).Tag = destinationVolumeId;
                                 // A move whose source and target are the same path (case ignored)
                                 // would be a no-op, so it is left out of the list.
-                                if (sourcePath.Equals(originalDestinationath, StringComparison.OrdinalIgnoreCase) && operation.Equals("Move", StringComparison.OrdinalIgnoreCase))
+                                if (sourcePath.Equals(destinationPath, StringComparison.OrdinalIgnoreCase) && operation.Equals("Move", StringComparison.OrdinalIgnoreCase))
                                 {
                                     continue;
                                 }
-                                listOrg.SubItems.Add(originalDestinationath).Tag = collisionAction;
-                                listItems.Add(listOrg);
+                                undoRow.SubItems.Add(destinationPath).Tag = collisionAction;
+                                listItems.Add(undoRow);
                                 currentlyAddingToList = fileName;
                             }
                             catch (Exception ex)
@@ -163,8 +161,7 @@ namespace TotalCopier
                                 {
                                     if (myaction == null) myaction = delegate
                                     {
-                                        string fullPath = fullpath;
-                                        ListViewItem listViewError = new ListViewItem(fullPath);
+                                        ListViewItem listViewError = new ListViewItem(fullpath);
                                         listViewError.SubItems.Add(ex.Message);
                                         listViewError.SubItems.Add(DateTime.Now.ToString());
                                         listViewErrorLog.Items.Add(listViewError);
@@ -176,8 +173,7 @@ namespace TotalCopier
                                 }
                                 else
                                 {
-                                    string fullPath = fullpath;
-                                    ListViewItem listViewError = new ListViewItem(fullPath);
+                                    ListViewItem listViewError = new ListViewItem(fullpath);
                                     listViewError.SubItems.Add(ex.Message);
                                     listViewError.SubItems.Add(DateTime.Now.ToString());
                                     listViewErrorLog.Items.Add(listViewError);
@@ -806,7 +802,7 @@ namespace TotalCopier
         /// are on disk for undoMove even if the job dies. The seventh field holds the destination
         /// chosen before any collision rename.
         /// </summary>
-        protected void insertToCompletedFiles(string source, string destination, string operation, string collisionAction, string sourceVolumeId, string destinationVolumeId, string originalDestinationath)
+        protected void insertToCompletedFiles(string source, string destination, string operation, string collisionAction, string sourceVolumeId, string destinationVolumeId, string originalDestinationPath)
         {
             try
             {
@@ -815,7 +811,7 @@ namespace TotalCopier
                 {
                     collisionAction = "Skip";
                 }
-                string completedLine = "\"" + source + "\" \"" + destination + "\" \"" + operation + "\" \"" + collisionAction + "\" \"" + sourceVolumeId + "\" \"" + destinationVolumeId + "\" \"" + originalDestinationath + "\"";
+                string completedLine = "\"" + source + "\" \"" + destination + "\" \"" + operation + "\" \"" + collisionAction + "\" \"" + sourceVolumeId + "\" \"" + destinationVolumeId + "\" \"" + originalDestinationPath + "\"";
                 sw4Completed.WriteLine(completedLine);
                 sw4Completed.Close();
             }
@@ -833,8 +829,7 @@ namespace TotalCopier
         {
             try
             {
-                StreamWriter sw = 
-                sw = new StreamWriter(new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + thisJobIndex + "N.txt", FileMode.Create, FileAccess.Write));
+                StreamWriter sw = new StreamWriter(new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + thisJobIndex + "N.txt", FileMode.Create, FileAccess.Write));
                 if (collisionAction.Equals(""))
                 {
                     collisionAction = "Skip";

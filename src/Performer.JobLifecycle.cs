@@ -279,24 +279,24 @@ namespace TotalCopier
                     sw4Pending = new StreamWriter(new FileStream(
                         Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" +
                         thisJobIndex + "P.txt", FileMode.Create, FileAccess.Write));
-                    string source, destination, operation, destinationAction, collisionAction, time;
+                    string source, destination, operation, sourceVolumeId, collisionAction, destinationVolumeId;
                     for (int i = 0; i < pendingTaskListView.Items.Count; i++)
                     {
                         string fileName = pendingTaskListView.Items[i].Text;
                         // The source is rebuilt from the folder column plus the file name. The
-                        // operation, time and collision action come from the Tag values set when
+                        // operation, volume ids and collision action come from the Tag values set when
                         // the row was built, so any code that creates rows must fill those tags.
                         source = pendingTaskListView.Items[i].SubItems[1].Text + "\\" + fileName;
                         destination = pendingTaskListView.Items[i].SubItems[4].Text;
                         operation = pendingTaskListView.Items[i].SubItems[1].Tag.ToString();
-                        destinationAction = pendingTaskListView.Items[i].Tag.ToString();
-                        time = pendingTaskListView.Items[i].SubItems[3].Tag.ToString();
+                        sourceVolumeId = pendingTaskListView.Items[i].Tag.ToString();
+                        destinationVolumeId = pendingTaskListView.Items[i].SubItems[3].Tag.ToString();
                         collisionAction = pendingTaskListView.Items[i].SubItems[4].Tag.ToString();
                         // An empty per-row collision action falls back to the job-wide setting.
                         if (collisionAction.Equals(""))
                             collisionAction = this.collisionAction;
                         insertToPendingFiles(source, destination, operation, collisionAction,
-                            destinationAction, time);
+                            sourceVolumeId, destinationVolumeId);
                     }
 
                     // If an item throws above, control skips this Close and the writer is left
@@ -771,14 +771,14 @@ namespace TotalCopier
                     for (int i = 0; i < pendingFilesArray.Length; i++)
                     {
                         // Each line yields six fields in the order source, destination, operation,
-                        // collision action, destination drive and time.
-                        string[] rt = getDataFromPendingFileLine(pendingFilesArray[i]);
-                        string source = rt[0];
-                        string destination = rt[1];
-                        string operation = rt[2];
-                        string collisionAction = rt[3];
-                        string destinationDrive = rt[4];
-                        string time = rt[5];
+                        // collision action, source volume id and destination volume id.
+                        string[] pendingLineFields = getDataFromPendingFileLine(pendingFilesArray[i]);
+                        string source = pendingLineFields[0];
+                        string destination = pendingLineFields[1];
+                        string operation = pendingLineFields[2];
+                        string collisionAction = pendingLineFields[3];
+                        string sourceVolumeId = pendingLineFields[4];
+                        string destinationVolumeId = pendingLineFields[5];
                         operationFromClipboard = operation.Trim();
                         destinationPathFromClipboard = destination;
                         currentSourceGlobal = Path.GetDirectoryName(source);
@@ -789,11 +789,11 @@ namespace TotalCopier
                         // with the status the cancel left.
                         if (!Directory.Exists(Path.GetPathRoot(source)))
                         {
-                            source = getNewPath("Source", source, destinationDrive);                       
+                            source = getNewPath("Source", source, sourceVolumeId);                       
                         }
                          if (!Directory.Exists(Path.GetPathRoot(destination)))
                         {
-                            destination= getNewPath("Destination", destination, time);  
+                            destination= getNewPath("Destination", destination, destinationVolumeId);  
                         }
 
                         if (source == null || destination == null)
@@ -813,12 +813,12 @@ namespace TotalCopier
                                    {
                                        try
                                        {
-                                           ListViewItem cd = new ListViewItem(new FileInfo(destination).Name);
-                                           cd.SubItems.Add(source);
-                                           cd.SubItems.Add(GetSizeReadable(new FileInfo(destination).Length));
-                                           cd.SubItems.Add(new FileInfo(source).LastWriteTime.ToString());
-                                           cd.SubItems.Add(destination);
-                                           this.completedTaskListView.Items.Add(cd);
+                                           ListViewItem completedRow = new ListViewItem(new FileInfo(destination).Name);
+                                           completedRow.SubItems.Add(source);
+                                           completedRow.SubItems.Add(GetSizeReadable(new FileInfo(destination).Length));
+                                           completedRow.SubItems.Add(new FileInfo(source).LastWriteTime.ToString());
+                                           completedRow.SubItems.Add(destination);
+                                           this.completedTaskListView.Items.Add(completedRow);
                                        }
                                        catch (Exception ex)
                                        {
@@ -843,12 +843,12 @@ namespace TotalCopier
                                     {
                                         try
                                         {
-                                            ListViewItem cd = new ListViewItem(new FileInfo(destination).Name);
-                                            cd.SubItems.Add(source);
-                                            cd.SubItems.Add(GetSizeReadable(new FileInfo(destination).Length));
-                                            cd.SubItems.Add(new FileInfo(source).LastWriteTime.ToString());
-                                            cd.SubItems.Add(destination);
-                                            this.completedTaskListView.Items.Add(cd);
+                                            ListViewItem completedRow = new ListViewItem(new FileInfo(destination).Name);
+                                            completedRow.SubItems.Add(source);
+                                            completedRow.SubItems.Add(GetSizeReadable(new FileInfo(destination).Length));
+                                            completedRow.SubItems.Add(new FileInfo(source).LastWriteTime.ToString());
+                                            completedRow.SubItems.Add(destination);
+                                            this.completedTaskListView.Items.Add(completedRow);
                                         }
                                         catch (Exception ex)
                                         {
@@ -862,18 +862,17 @@ namespace TotalCopier
                         destinationPathFromClipboard = destination;
                         this.currentSourceGlobal = Path.GetDirectoryName(source);
                         destinationGlobal = Path.GetDirectoryName(destination);
-                        string myDestination = "";
                         Application.DoEvents();
                         string fullpath = source;
                         // The drive check is repeated because the path may have been remapped
                         // above; only one side is remapped here per pass.
                         if (!Directory.Exists(Path.GetPathRoot(source)))
                         {
-                            source = getNewPath("Source", source, destinationDrive);
+                            source = getNewPath("Source", source, sourceVolumeId);
                         }
                         else if (!Directory.Exists(Path.GetPathRoot(destination)))
                         {
-                            destination = getNewPath("Destination", destination, time);
+                            destination = getNewPath("Destination", destination, destinationVolumeId);
                         }
                         // Set when the user aborted the drive remap. The job is saved as Cancelled
                         // or Pending, and resuming stops.
@@ -897,24 +896,23 @@ namespace TotalCopier
                             long itemSize = new FileInfo(source).Length;
                             string sizeString = GetSizeReadable(itemSize);
 
-                            var lvi = new ListViewItem(fileNameString, 0);
-                            // Tags carry the destination drive, operation, size, time and
+                            var row = new ListViewItem(fileNameString, 0);
+                            // Tags carry the source volume id, operation, size, destination volume id and
                             // collision action that resetPendingListData reads back when writing
                             // the P file.
-                            lvi.Tag = destinationDrive;
-                            lvi.SubItems.Add(Path.GetDirectoryName(source)).Tag = operation.Trim();
-                            lvi.SubItems.Add(sizeString).Tag = itemSize;
-                            lvi.SubItems.Add(filemodified).Tag = time;
-                            myDestination = destination;
+                            row.Tag = sourceVolumeId;
+                            row.SubItems.Add(Path.GetDirectoryName(source)).Tag = operation.Trim();
+                            row.SubItems.Add(sizeString).Tag = itemSize;
+                            row.SubItems.Add(filemodified).Tag = destinationVolumeId;
                             // A move onto its own path is dropped, since doing it would delete the
                             // only copy.
-                            if (source.Equals(myDestination, StringComparison.OrdinalIgnoreCase) &&
+                            if (source.Equals(destination, StringComparison.OrdinalIgnoreCase) &&
                                 operation.Equals("Move", StringComparison.OrdinalIgnoreCase))
                             {
                                 continue;
                             }
-                            lvi.SubItems.Add(myDestination).Tag = collisionAction;
-                            listItems.Add(lvi);
+                            row.SubItems.Add(destination).Tag = collisionAction;
+                            listItems.Add(row);
                             currentlyAddingToList = fileNameString;
                         }
                         catch (Exception ex)
@@ -924,20 +922,20 @@ namespace TotalCopier
                                 this.Invoke(new MethodInvoker(
                                     () =>
                                     {
-                                        ListViewItem n = new ListViewItem(fullpath);
-                                        n.SubItems.Add(ex.Message);
-                                        n.SubItems.Add(DateTime.Now.ToString());
-                                        listViewErrorLog.Items.Add(n);
+                                        ListViewItem errorRow = new ListViewItem(fullpath);
+                                        errorRow.SubItems.Add(ex.Message);
+                                        errorRow.SubItems.Add(DateTime.Now.ToString());
+                                        listViewErrorLog.Items.Add(errorRow);
                                         notCopiedFilesCount++;
                                         this.lblNotCopiedFilesText.Text = notCopiedFilesCount.ToString();
                                     }));
                             }
                             else
                             {
-                                ListViewItem n = new ListViewItem(fullpath);
-                                n.SubItems.Add(ex.Message);
-                                n.SubItems.Add(DateTime.Now.ToString());
-                                listViewErrorLog.Items.Add(n);
+                                ListViewItem errorRow = new ListViewItem(fullpath);
+                                errorRow.SubItems.Add(ex.Message);
+                                errorRow.SubItems.Add(DateTime.Now.ToString());
+                                listViewErrorLog.Items.Add(errorRow);
                                 notCopiedFilesCount++;
                                 this.lblNotCopiedFilesText.Text = notCopiedFilesCount.ToString();
                             }

@@ -354,9 +354,9 @@ namespace TotalCopier
                             string fileName = (pendingTaskListView.Items[i].Text);
                             string fullSourcePath = (pendingTaskListView.Items[i].SubItems[1].Text) + "\\" + fileName;
                             string fullDestinationPath = (pendingTaskListView.Items[i].SubItems[4].Text);
-                            string targetDirPath = pendingTaskListView.Items[i].SubItems[1].Tag.ToString();
-                            string doesShortcutSource = pendingTaskListView.Items[i].Tag.ToString();
-                            string shortcutDestination = pendingTaskListView.Items[i].SubItems[3].Tag.ToString();
+                            string operation = pendingTaskListView.Items[i].SubItems[1].Tag.ToString();
+                            string sourceVolumeId = pendingTaskListView.Items[i].Tag.ToString();
+                            string destinationVolumeId = pendingTaskListView.Items[i].SubItems[3].Tag.ToString();
                             string whatTodoIfAlreadyExist = (pendingTaskListView.Items[i].SubItems[4].Tag.ToString());
                             // Rows that have no action of their own fall back to the job-wide
                             // collisionAction, so every saved row carries an action.
@@ -365,7 +365,7 @@ namespace TotalCopier
                                 whatTodoIfAlreadyExist = collisionAction;
                             }
 
-                            insertToPendingFiles(fullSourcePath, fullDestinationPath, targetDirPath, whatTodoIfAlreadyExist, doesShortcutSource, shortcutDestination);
+                            insertToPendingFiles(fullSourcePath, fullDestinationPath, operation, whatTodoIfAlreadyExist, sourceVolumeId, destinationVolumeId);
                         }
                         catch (System.Exception error)
                         {

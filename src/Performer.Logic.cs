@@ -292,11 +292,11 @@ namespace TotalCopier
                 // between these two calls is lost.
                 string[] metaData = File.ReadAllLines(metaDataFileNew);
                 List<string> metaDataModified = new List<string>();
-                for (int mdm = 0; mdm < metaData.Length; mdm++)
+                for (int i = 0; i < metaData.Length; i++)
                 {
-                    if (!getJobIndex(metaData[mdm]).Equals(Convert.ToInt32(index)))
+                    if (!getJobIndex(metaData[i]).Equals(Convert.ToInt32(index)))
                     {
-                        metaDataModified.Add(metaData[mdm]);
+                        metaDataModified.Add(metaData[i]);
                     }
                 }
                 File.WriteAllLines(metaDataFileNew, metaDataModified.ToArray());
@@ -317,8 +317,8 @@ namespace TotalCopier
             try
             {
                 string pendingFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + index + "P.txt";
-                string charchetFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + index + "C.txt";
-                string neqPenFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + index + "N.txt";
+                string completedFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + index + "C.txt";
+                string currentFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + index + "N.txt";
 
                 // With no pending list there is nothing to resume, so the job is removed from the
                 // metadata.
@@ -330,20 +330,20 @@ namespace TotalCopier
 
                 // Without the completed or in-progress file, the pending list is kept exactly as
                 // it is.
-                if (!File.Exists(charchetFileName) || !File.Exists(neqPenFileName))
+                if (!File.Exists(completedFileName) || !File.Exists(currentFileName))
                 {
                     return;
                 }
 
                 string[] pendingFile = File.ReadAllLines(pendingFileName);
-                string[] completedFile = File.ReadAllLines(charchetFileName);
-                string[] newPendingfile = File.ReadAllLines(neqPenFileName);
+                string[] completedFile = File.ReadAllLines(completedFileName);
+                string[] currentFile = File.ReadAllLines(currentFileName);
 
                 List<string> modifiedPending = new List<string>();
 
                 // More than two lines means the in-progress file is not in the expected format.
                 // The error is reported, but processing continues using only the first two lines.
-                if (newPendingfile.Length > 2)
+                if (currentFile.Length > 2)
                 {
                     exceptionHandling.showMessage("Error occur", true , 152);      
                 }
@@ -351,26 +351,25 @@ namespace TotalCopier
                 modifiedPending.AddRange(pendingFile);
 
                 
-                for (int com = 0; com < completedFile.Length; com++)
+                for (int i = 0; i < completedFile.Length; i++)
                 {
-                    string des = getDestinationFromCompleted(completedFile[com]);
-                    completedFilesForResumeIntrupptedJob.Add(des);
+                    completedFilesForResumeIntrupptedJob.Add(getDestinationFromCompleted(completedFile[i]));
                 }
 
-                if (newPendingfile.Length > 1 && modifiedPending.Count > 0)
+                if (currentFile.Length > 1 && modifiedPending.Count > 0)
                 {
                     
                     // List.Remove drops only the first occurrence of the in-progress entry. If the
                     // entry is absent, nothing is removed, but the replacement is still put at the
                     // head.
-                    modifiedPending.Remove(newPendingfile[0]);
-                    modifiedPending.Insert(0, newPendingfile[1]);
+                    modifiedPending.Remove(currentFile[0]);
+                    modifiedPending.Insert(0, currentFile[1]);
 
                 }
 
                 
 
-                File.WriteAllLines(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TotalCopier\\" + index + "P.txt", modifiedPending.ToArray());
+                File.WriteAllLines(pendingFileName, modifiedPending.ToArray());
             }
             catch (FileNotFoundException)
             {
@@ -704,14 +703,14 @@ namespace TotalCopier
         {
             try
             {
-                string donwPath = System.IO.Path.GetDirectoryName(path);
+                string directoryPath = System.IO.Path.GetDirectoryName(path);
                 string fullFileName;
                 if (System.IO.Path.HasExtension(path))
                 {
-                    string extension1 = System.IO.Path.GetExtension(path);
+                    string extension = System.IO.Path.GetExtension(path);
                     string file = System.IO.Path.GetFileNameWithoutExtension(path);
 			        file += charAddToEnd;
-                    string fullFileName1 = file + extension1;
+                    string candidateFileName = file + extension;
 
                     while (true)
                     {
@@ -720,18 +719,18 @@ namespace TotalCopier
                         // Once cancelling has started, probing stops and the current candidate
                         // name is used as it is. File.Move then throws if that name is taken, and
                         // null is returned.
-                        if (!btnCancel.Text.Equals("Canceling") && new FileInfo(donwPath + "\\" + fullFileName1).Exists)
+                        if (!btnCancel.Text.Equals("Canceling") && new FileInfo(directoryPath + "\\" + candidateFileName).Exists)
                         {
-                            string path1 = donwPath + "\\" + fullFileName1;
-                            extension1 = System.IO.Path.GetExtension(path1);
-                            file = System.IO.Path.GetFileNameWithoutExtension(path1);
+                            string candidatePath = directoryPath + "\\" + candidateFileName;
+                            extension = System.IO.Path.GetExtension(candidatePath);
+                            file = System.IO.Path.GetFileNameWithoutExtension(candidatePath);
 				            file += charAddToEnd;
-                            fullFileName1 = file + extension1;
+                            candidateFileName = file + extension;
                             continue;
                         }
                         break;
                     }
-                    fullFileName = fullFileName1;
+                    fullFileName = candidateFileName;
                 }
                 else
                 {
@@ -741,7 +740,7 @@ namespace TotalCopier
                     {
                         Application.DoEvents();
                         Thread.Sleep(100);
-                        if (!btnCancel.Text.Equals("Canceling") && new FileInfo(donwPath + "\\" + fullFileName).Exists)
+                        if (!btnCancel.Text.Equals("Canceling") && new FileInfo(directoryPath + "\\" + fullFileName).Exists)
                         {
                             fullFileName += charAddToEnd;
                             continue;
@@ -753,10 +752,10 @@ namespace TotalCopier
                 }
 
 
-                File.Move(path, donwPath + "\\" + fullFileName);
+                File.Move(path, directoryPath + "\\" + fullFileName);
 
 
-                return donwPath + "\\" + fullFileName;
+                return directoryPath + "\\" + fullFileName;
             }
             catch (Exception e2)
             {
@@ -777,11 +776,11 @@ namespace TotalCopier
             
             try
             {
-                for (int ii = fromIndex; ii < pendingTaskListView.Items.Count ; ii++)
+                for (int i = fromIndex; i < pendingTaskListView.Items.Count ; i++)
                 {
                     findiAttemptCount++;
                     
-                    if (pendingTaskListView.Items[ii].Text.IndexOf(itemToFind, StringComparison.OrdinalIgnoreCase) >= 0)
+                    if (pendingTaskListView.Items[i].Text.IndexOf(itemToFind, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
                         
                         if (!checkBoxEnableSelectAllFound.Checked)
@@ -791,7 +790,7 @@ namespace TotalCopier
                             pendingTaskListView.SelectedItems.Clear();
                         }
                         pendingTaskListView.Focus();
-                        pendingTaskListView.Items[ii].Selected = true;
+                        pendingTaskListView.Items[i].Selected = true;
                        
                         
                         
@@ -808,8 +807,8 @@ namespace TotalCopier
                             }
                             else
                             {
-                                pendingTaskListView.Items[ii].EnsureVisible();
-                                findItems(itemToFind, pendingTaskListView.Items[ii].Index + 1);
+                                pendingTaskListView.Items[i].EnsureVisible();
+                                findItems(itemToFind, pendingTaskListView.Items[i].Index + 1);
                             }
                         }
                     }
@@ -977,7 +976,7 @@ namespace TotalCopier
             try
             {
                 fromPendingList = false;
-                string ope;
+                string operation;
                 Add_new_Task addTask = new Add_new_Task();
                 addTask.setDefaultValues("Copy", destinationGlobal);
                 addTask.ShowDialog();
@@ -985,7 +984,7 @@ namespace TotalCopier
                 {
                     if (addTask.getOperation().Equals("Copy", StringComparison.OrdinalIgnoreCase))
                     {
-                        ope = "Copy";
+                        operation = "Copy";
                         if (operationFromClipboard.Trim().Equals("Move", StringComparison.OrdinalIgnoreCase))
                         {
                             isBothCopyAndMoveSelected = true;
@@ -993,7 +992,7 @@ namespace TotalCopier
                     }
                     else
                     {
-                        ope = "Move";
+                        operation = "Move";
                         if (operationFromClipboard.Trim().Equals("Copy", StringComparison.OrdinalIgnoreCase))
                         {
                             isBothCopyAndMoveSelected = true;
@@ -1002,12 +1001,12 @@ namespace TotalCopier
                     if (addTask.isFiles())
                     {
                         newFilesArray = addTask.getFiles();
-                        AddItems("Files", "", addTask.getDestination(), ope);
+                        AddItems("Files", "", addTask.getDestination(), operation);
                         doesRunTimeAddingItems = true;
                     }
                     else
                     {
-                        AddItems("Folders", addTask.getFolder(), addTask.getDestination(), ope);
+                        AddItems("Folders", addTask.getFolder(), addTask.getDestination(), operation);
                         doesRunTimeAddingItems = true;
                     }
                 }
