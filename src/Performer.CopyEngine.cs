@@ -68,14 +68,14 @@
                         // move.
                         if (btnPause.Text.Equals("&Resume", StringComparison.OrdinalIgnoreCase))
                         {
-                            bool canGo2 = true;
-                            while (canGo2)
+                            bool canGo = true;
+                            while (canGo)
                             {
                                 Application.DoEvents();
                                 Thread.Sleep(100);
                                 if (btnPause.Text.Equals("&Pause", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    canGo2 = false;
+                                    canGo = false;
                                 }                                
                                 else if (worker.CancellationPending)
                                 {
@@ -84,7 +84,7 @@
                                         deleteThisFileIfMoveOperation = false;
                                     }
                                     e.Cancel = true;
-                                    break;//break canGo2
+                                    break;//break canGo
                                 }
                             }
                         }
@@ -120,7 +120,7 @@
                                     collisionActionForThisFile = pendingTaskListView.Items[0].SubItems[4].Tag.ToString();
                                     // The size is stored in the tag of column 2 as a number, and
                                     // the progress logic needs it in bytes.
-                                    currentFileSizeInByteForProgressBar = (long)Convert.ToDouble(pendingTaskListView.Items[0].SubItems[2].Tag);
+                                    currentFileSizeInByteForProgressBar = Convert.ToInt64(pendingTaskListView.Items[0].SubItems[2].Tag);
                                     sourcePathtmp = pendingTaskListView.Items[0].SubItems[1].Text;
                                     // An item without its own collision action uses the job-wide
                                     // collisionAction.
@@ -189,11 +189,10 @@
                             }
                             // Missing destination folders are created before any collision or
                             // space check. A failure is logged, and the copy is still attempted.
-                            if (destinationPath != null && !Directory.Exists(Path.GetDirectoryName(destinationPath).ToString()))
+                            if (destinationPath != null && !Directory.Exists(Path.GetDirectoryName(destinationPath)))
                             {
                                 try
                                 {
-                                    Path.GetDirectoryName(destinationPath);
                                     Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
 
                                 }
@@ -340,22 +339,22 @@
                                             // right file.
                                             if (destinationPath.Equals(SourceFileFullPath, StringComparison.OrdinalIgnoreCase))
                                             {
-                                                SourceFileFullPath = renameFile(destinationPath, RNRFO);
+                                                SourceFileFullPath = renameFile(destinationPath, renameOldSuffix);
                                             }
                                             else
                                             {
-                                                renameFile(destinationPath, RNRFO);
+                                                renameFile(destinationPath, renameOldSuffix);
                                             }
                                             break;
                                         case "Rename New":
-                                            // With "Rename New", RNRFN is appended to the source's
+                                            // With "Rename New", renameNewSuffix is appended to the source's
                                             // file name, without its extension, until a free name
-                                            // is found. Every try adds one more RNRFN, so the
+                                            // is found. Every try adds one more renameNewSuffix, so the
                                             // names grow by one suffix each time, and the
                                             // extension stays at the end. The new name goes into
                                             // the destination folder.
                                             string destinationPathNameOnly = Path.GetFileNameWithoutExtension(SourceFileFullPath), destinationPathExtensionName = Path.GetExtension(SourceFileFullPath), destinationDirectory = Path.GetDirectoryName(destinationPath), destinationIteratedFileName;
-                                            destinationPathNameOnly = destinationPathNameOnly + RNRFN; destinationIteratedFileName = destinationPathNameOnly + destinationPathExtensionName; destinationPath = destinationDirectory + "\\" + destinationIteratedFileName;
+                                            destinationPathNameOnly = destinationPathNameOnly + renameNewSuffix; destinationIteratedFileName = destinationPathNameOnly + destinationPathExtensionName; destinationPath = destinationDirectory + "\\" + destinationIteratedFileName;
                                             // The loop sleeps 100 ms between checks and pumps
                                             // messages, so it never spins the CPU. It stops at the
                                             // first name that does not exist yet.
@@ -367,7 +366,7 @@
                                                 {
                                                     break;
                                                 }
-                                                destinationPathNameOnly = destinationPathNameOnly + RNRFN; destinationIteratedFileName = destinationPathNameOnly + destinationPathExtensionName; destinationPath = destinationDirectory + "\\" + destinationIteratedFileName;
+                                                destinationPathNameOnly = destinationPathNameOnly + renameNewSuffix; destinationIteratedFileName = destinationPathNameOnly + destinationPathExtensionName; destinationPath = destinationDirectory + "\\" + destinationIteratedFileName;
                                             }
                                             break;
                                         // "Overwrite" and any other value leave the name as it is,
@@ -391,12 +390,12 @@
                                     // is not ready, is only logged, and the copy still goes ahead.
                                     if (!isNetworkPath(destinationPath))
                                     {
-                                        string destFileDriveFormatt = new DriveInfo(Path.GetPathRoot(destinationPath)).DriveFormat;
+                                        string destinationDriveFormat = new DriveInfo(Path.GetPathRoot(destinationPath)).DriveFormat;
                                         // FAT32 cannot hold a file of 4 GiB or more, and this
                                         // threshold sits just below 4,294,967,296. A larger file
                                         // bound for FAT32 is refused, counted as not copied,
                                         // recorded as completed, and its source is kept on a move.
-                                        if (destFileDriveFormatt.Equals("FAT32", StringComparison.OrdinalIgnoreCase) && currentFileSizeInByteForProgressBar > 4294963000)
+                                        if (destinationDriveFormat.Equals("FAT32", StringComparison.OrdinalIgnoreCase) && currentFileSizeInByteForProgressBar > 4294963000)
                                         {
                                             {
                                                 ListViewItem error = new ListViewItem(SourceFileFullPath);
@@ -986,7 +985,7 @@
                                                     // Same length check as in the large-file path: a
                                                     // source whose destination length differs is left in
                                                     // place, and no error is logged.
-                                                    if (new FileInfo(SourceFileFullPath).Length.ToString() == new FileInfo(destinationPath).Length.ToString())
+                                                    if (new FileInfo(SourceFileFullPath).Length == new FileInfo(destinationPath).Length)
                                                     {
                                                         File.Delete(SourceFileFullPath);
                                                     }
@@ -1881,7 +1880,7 @@
                                                         // the same effect as comparing the numbers, and the
                                                         // source is deleted only when the destination holds
                                                         // the same number of bytes.
-                                                        if (new FileInfo(SourceFileFullPath).Length.ToString() == new FileInfo(destinationPath).Length.ToString())
+                                                        if (new FileInfo(SourceFileFullPath).Length == new FileInfo(destinationPath).Length)
                                                         {
                                                             File.Delete(SourceFileFullPath);
                                                         }
