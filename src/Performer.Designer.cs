@@ -24,9 +24,9 @@ namespace TotalCopier {
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
         private const int MAX = 1;
-        private const long M = 60L;
-        private const long H = 3600L;
-        private const long D = 86400L;
+        private const long SECONDS_IN_MINUTE = 60L;
+        private const long SECONDS_IN_HOUR = 3600L;
+        private const long SECONDS_IN_DAY = 86400L;
         [DllImportAttribute("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
         [DllImportAttribute("user32.dll")]
@@ -224,22 +224,22 @@ namespace TotalCopier {
         private int maxBuff = 0;
         private Byte[] buf;
         private bool isundoMove = false;
-        private string SJWNW;
-        private string DNSIST;
-        private string PSAC;
-        private string BZ;
-        private string RNRFO;
-        private string RNRFN;
+        private string showNanoWindowSetting;
+        private string minimiseToTraySetting;
+        private string playSoundSetting;
+        private string bufferSizeSetting;
+        private string renameOldSuffix;
+        private string renameNewSuffix;
         private int defaultBuffer = 0;
         private long totalDataRemaining = 0;
         private long currentDataRemainig;
-        private long maxSpeed1;
-        private long maxSpeed2;
-        private long maxSpeed3;
-        private long maxSpeed4;
+        private long speedSample1;
+        private long speedSample2;
+        private long speedSample3;
+        private long speedSample4;
         private long avgSpeed;
-        private long secondPass;
-        private long currentSpeed2;
+        private long secondsPassed;
+        private long currentSpeed;
         private bool isAllItemsAddingFinished = false;
         private int findiAttemptCount =0;
         private System.Windows.Forms.MenuItem menuItemRestore;

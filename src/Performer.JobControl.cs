@@ -223,17 +223,17 @@ namespace TotalCopier
             try
             {
                 // GetValue gives null, not the default, while the key itself is missing (first run).
-                SJWNW = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "SJWNW", 1) ?? 1).ToString();
-                DNSIST = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "DNSIST", 1) ?? 1).ToString();
-                PSAC = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "PSAC", 0) ?? 0).ToString();
-                BZ = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "BZ", "1048576") ?? "1048576").ToString();
-                RNRFO = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFO", "_Old") ?? "_Old").ToString();
-                RNRFN = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFN", "_New") ?? "_New").ToString();
+                showNanoWindowSetting = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "SJWNW", 1) ?? 1).ToString();
+                minimiseToTraySetting = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "DNSIST", 1) ?? 1).ToString();
+                playSoundSetting = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "PSAC", 0) ?? 0).ToString();
+                bufferSizeSetting = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "BZ", "1048576") ?? "1048576").ToString();
+                renameOldSuffix = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFO", "_Old") ?? "_Old").ToString();
+                renameNewSuffix = (Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\TotalCopier", "RNRFN", "_New") ?? "_New").ToString();
                 try
                 {
                     // A stored "abc" or an overflowing value throws here and falls back to the 1
                     // MB default.
-                    defaultBuffer = Convert.ToInt32(BZ);
+                    defaultBuffer = Convert.ToInt32(bufferSizeSetting);
                 }
                 catch (Exception e)
                 {

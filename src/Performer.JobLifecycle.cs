@@ -33,7 +33,7 @@ namespace TotalCopier
                 updateMetaDataStatus("Undone");
                 // A value of "0" enables the finish sound; a missing or unplayable sound file is
                 // ignored.
-                if (PSAC.Equals("0"))
+                if (playSoundSetting.Equals("0"))
                 {
                     try
                     {
@@ -100,7 +100,7 @@ namespace TotalCopier
             }
             else
             {
-                if (PSAC.Equals("0"))
+                if (playSoundSetting.Equals("0"))
                 {
                     try
                     {
@@ -615,7 +615,7 @@ namespace TotalCopier
                 this.Focus();
                 pendingTaskListView.Sorting = SortOrder.None;
 
-                if (SJWNW.Equals("0"))
+                if (showNanoWindowSetting.Equals("0"))
                 {
                     showNanoWindows();
                 }

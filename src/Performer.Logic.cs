@@ -539,15 +539,15 @@ namespace TotalCopier
                 
                 // The speed is the number of bytes copied since the previous tick, in bytes per
                 // second. It is negative if the byte counter goes down between ticks.
-                long lblTotalDoneSizeLine = totalByteCopied - tillLastSpeed;
-                      currentSpeed2 = lblTotalDoneSizeLine;
+                long bytesCopiedSinceLastTick = totalByteCopied - tillLastSpeed;
+                      currentSpeed = bytesCopiedSinceLastTick;
                 
-                lblSpeedIndicator.Text = GetSizeReadable(lblTotalDoneSizeLine) + "/S";
+                lblSpeedIndicator.Text = GetSizeReadable(bytesCopiedSinceLastTick) + "/S";
                 
                 
                 if (isNanoWindow)
                 {
-                    labelNanoSpeed.Text = GetSizeReadable(lblTotalDoneSizeLine) + "/S";
+                    labelNanoSpeed.Text = GetSizeReadable(bytesCopiedSinceLastTick) + "/S";
                 }
 
                      
@@ -558,28 +558,28 @@ namespace TotalCopier
                 // changes only after all four samples are nonzero. A pass that copied nothing
                 // leaves its slot empty, so the slot is filled again on a later pass with the same
                 // number.
-                if (maxSpeed1 == 0 && secondPass == 1)
+                if (speedSample1 == 0 && secondsPassed == 1)
                 {
-                    maxSpeed1 = lblTotalDoneSizeLine;
+                    speedSample1 = bytesCopiedSinceLastTick;
                 }
-                else if (maxSpeed2 == 0 && secondPass == 2)
+                else if (speedSample2 == 0 && secondsPassed == 2)
                 {
-                    maxSpeed2 = lblTotalDoneSizeLine;
+                    speedSample2 = bytesCopiedSinceLastTick;
                 }
-                else if (maxSpeed3 == 0 && secondPass == 3)
+                else if (speedSample3 == 0 && secondsPassed == 3)
                 {
-                    maxSpeed3 = lblTotalDoneSizeLine;
+                    speedSample3 = bytesCopiedSinceLastTick;
                 }
-                else if (maxSpeed4 == 0 && secondPass == 4)
+                else if (speedSample4 == 0 && secondsPassed == 4)
                 {
-                    maxSpeed4 = lblTotalDoneSizeLine;
+                    speedSample4 = bytesCopiedSinceLastTick;
                 }
 
                 
-                if (maxSpeed1 > 0 && maxSpeed2 > 0 && maxSpeed3 > 0 && maxSpeed4 > 0)
+                if (speedSample1 > 0 && speedSample2 > 0 && speedSample3 > 0 && speedSample4 > 0)
                 {
                     // Integer average. For example, samples of 3, 4, 4 and 5 MB/s give 4 MB/s.
-                    avgSpeed = (maxSpeed1 + maxSpeed2 + maxSpeed3 + maxSpeed4) / 4;
+                    avgSpeed = (speedSample1 + speedSample2 + speedSample3 + speedSample4) / 4;
                 }
 
                 if (avgSpeed>0)
@@ -596,23 +596,23 @@ namespace TotalCopier
                     {
                         totalRemainSec = 0;
                     }
-                    else if ((totalRemainSec < M))
+                    else if ((totalRemainSec < SECONDS_IN_MINUTE))
                     {
                         totalProgressBar.setRemainingTime(totalRemainSec + " Seconds ");
                     }
-                    else if ((totalRemainSec < H))
+                    else if ((totalRemainSec < SECONDS_IN_HOUR))
                     {
                         // Values are rounded to whole units. For example, 150 seconds shows as "3
                         // Minute".
-                        totalProgressBar.setRemainingTime(Math.Round(totalRemainSec / 60d, 0) + " Minute");
+                        totalProgressBar.setRemainingTime(Math.Round(totalRemainSec / (double)SECONDS_IN_MINUTE, 0) + " Minute");
                     }
-                    else if ((totalRemainSec < D))
+                    else if ((totalRemainSec < SECONDS_IN_DAY))
                     {
-                        totalProgressBar.setRemainingTime(Math.Round(totalRemainSec / 3600d, 0) + " Hour");
+                        totalProgressBar.setRemainingTime(Math.Round(totalRemainSec / (double)SECONDS_IN_HOUR, 0) + " Hour");
                     }
-                    else if ((totalRemainSec >= D))
+                    else if ((totalRemainSec >= SECONDS_IN_DAY))
                     {
-                        totalProgressBar.setRemainingTime(Math.Round(totalRemainSec / 86400d, 0) + " Days");
+                        totalProgressBar.setRemainingTime(Math.Round(totalRemainSec / (double)SECONDS_IN_DAY, 0) + " Days");
                     }
 
                     // Unlike the total, the current-file value is clamped first and then still
@@ -622,21 +622,21 @@ namespace TotalCopier
                         curRemainSec = 0;
                     }
 
-                    if ((curRemainSec < M))
+                    if ((curRemainSec < SECONDS_IN_MINUTE))
                     {
                         CurrentProgressBar.setRemainingTime(curRemainSec + " Seconds");
                     }
-                    else if ((curRemainSec < H))
+                    else if ((curRemainSec < SECONDS_IN_HOUR))
                     {
-                        CurrentProgressBar.setRemainingTime(Math.Round(curRemainSec / 60d, 0) + " Minute");
+                        CurrentProgressBar.setRemainingTime(Math.Round(curRemainSec / (double)SECONDS_IN_MINUTE, 0) + " Minute");
                     }
-                    else if ((curRemainSec < D))
+                    else if ((curRemainSec < SECONDS_IN_DAY))
                     {
-                        CurrentProgressBar.setRemainingTime(Math.Round(curRemainSec / 3600d, 0) + " Hour");
+                        CurrentProgressBar.setRemainingTime(Math.Round(curRemainSec / (double)SECONDS_IN_HOUR, 0) + " Hour");
                     }
-                    else if ((curRemainSec >= D))
+                    else if ((curRemainSec >= SECONDS_IN_DAY))
                     {
-                        CurrentProgressBar.setRemainingTime(Math.Round(curRemainSec / 86400d, 0) + " Days");
+                        CurrentProgressBar.setRemainingTime(Math.Round(curRemainSec / (double)SECONDS_IN_DAY, 0) + " Days");
                     }
                 }
 
@@ -652,15 +652,15 @@ namespace TotalCopier
 
                 // After 21 passes the samples are cleared and the counter restarts at 1, so the
                 // average is rebuilt from four fresh samples roughly every 21 seconds.
-                if (secondPass > 20)
+                if (secondsPassed > 20)
                 {
-                    maxSpeed1 = 0;
-                    maxSpeed2 = 0;
-                    maxSpeed3 = 0;
-                    maxSpeed4 = 0;
-                    secondPass = 0;
+                    speedSample1 = 0;
+                    speedSample2 = 0;
+                    speedSample3 = 0;
+                    speedSample4 = 0;
+                    secondsPassed = 0;
                 }
-                secondPass++;
+                secondsPassed++;
             }
             catch (Exception er)
             {

@@ -35,7 +35,7 @@ namespace TotalCopier
             {
                 // The tray path is taken only when minimising and the flag holds "1"; otherwise
                 // the window minimises to the taskbar as usual.
-                if (WindowState == FormWindowState.Minimized && DNSIST.Equals("1"))
+                if (WindowState == FormWindowState.Minimized && minimiseToTraySetting.Equals("1"))
                 {
                     // Each minimise replaces the menu's items with fresh ones at positions 0 to 2.
                     this.trayMenu.MenuItems.Clear();

@@ -28,14 +28,14 @@ namespace TotalCopier
         /// Writes the options with the types of Performer.resetSettings: the switches as integers,
         /// the buffer size and the suffixes as strings.
         /// </summary>
-        public static void writeSettings(int SJWNW, int DNSIST, int PSAC, string BZ, string RNRFO, string RNRFN)
+        public static void writeSettings(int showNanoWindowSetting, int minimiseToTraySetting, int playSoundSetting, string bufferSizeSetting, string renameOldSuffix, string renameNewSuffix)
         {
-            Registry.SetValue(keyName, "SJWNW", SJWNW);
-            Registry.SetValue(keyName, "DNSIST", DNSIST);
-            Registry.SetValue(keyName, "PSAC", PSAC);
-            Registry.SetValue(keyName, "BZ", BZ);
-            Registry.SetValue(keyName, "RNRFO", RNRFO);
-            Registry.SetValue(keyName, "RNRFN", RNRFN);
+            Registry.SetValue(keyName, "SJWNW", showNanoWindowSetting);
+            Registry.SetValue(keyName, "DNSIST", minimiseToTraySetting);
+            Registry.SetValue(keyName, "PSAC", playSoundSetting);
+            Registry.SetValue(keyName, "BZ", bufferSizeSetting);
+            Registry.SetValue(keyName, "RNRFO", renameOldSuffix);
+            Registry.SetValue(keyName, "RNRFN", renameNewSuffix);
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
