@@ -33,7 +33,7 @@ namespace TotalCopier
         PerformanceCounter diskWrite = new PerformanceCounter();
 
         private string currentlyCopyingFileForRunTimeAddCheck = "";
-        Thread[] array = new Thread[1];
+        Thread[] threads = new Thread[1];
         private string currentSourceGlobal = "";
         private string destinationGlobal = "";
         private string sourceVoulumeId = "";
@@ -164,7 +164,7 @@ namespace TotalCopier
             string actualPath = path;
 
 
-            bool addAllow = false;
+            bool alreadyQueued = false;
             string destPathOfCurrentlyCopingFilePath = "";
             try
             {
@@ -222,8 +222,7 @@ namespace TotalCopier
                     }
                     try
                     {
-                        DateTime dt = new System.IO.FileInfo(file).LastWriteTime;
-                        string creationtime = dt.ToString();
+                        string lastWriteTime = new System.IO.FileInfo(file).LastWriteTime.ToString();
                         if (btnPause.Text.Equals("&Resume", StringComparison.OrdinalIgnoreCase))
                         {
                             bool doStop = true;
@@ -298,14 +297,14 @@ namespace TotalCopier
                         var row = new ListViewItem(nameOnly, 0) { Tag = sourceVoulumeId/*volumeId*/ };
                         row.SubItems.Add(path).Tag = operation;
                         row.SubItems.Add(fileSizeString).Tag = fileSizeLong;
-                        row.SubItems.Add(creationtime).Tag = destinationVolumeId ;
+                        row.SubItems.Add(lastWriteTime).Tag = destinationVolumeId ;
 
 
                         // While items are being added to a running job, a target that is already
-                        // in the pending list, or is the file being copied now, sets addAllow. The
+                        // in the pending list, or is the file being copied now, sets alreadyQueued. The
                         // file is then counted in alreadyExistFileCountOfRunTimeAdding and not
                         // queued again.
-                        addAllow = doesRunTimeAddingItems && currentlyCopyingFileForRunTimeAddCheck.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase);
+                        alreadyQueued = doesRunTimeAddingItems && currentlyCopyingFileForRunTimeAddCheck.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase);
                         if (doesRunTimeAddingItems)
                         {
                             for (int x = 0; x < pendingTaskListView.Items.Count; x++)
@@ -314,12 +313,12 @@ namespace TotalCopier
                                 // layout above must keep the target at index 4.
                                 if (pendingTaskListView.Items[x].SubItems[4].Text.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase) || currentlyCopyingFileForRunTimeAddCheck.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    addAllow = true;
+                                    alreadyQueued = true;
                                 }
                             }
                         }
 
-                        if (addAllow)
+                        if (alreadyQueued)
                         {
                             alreadyExistFileCountOfRunTimeAdding++;
                             continue;
@@ -337,7 +336,6 @@ namespace TotalCopier
                         // space check.
                         totalFilesSize += fileSizeLong;
 
-                        string searchFolderPath = destPathOfCurrentlyCopingFilePath;
                         
  
                         // An existing target does not stop queuing. The file is still queued and
@@ -345,20 +343,19 @@ namespace TotalCopier
                         // action, so the user can choose. Its columns are name, source folder,
                         // target path, action, source size, target size, source time and target
                         // time.
-                        if (File.Exists(searchFolderPath))
+                        if (File.Exists(destPathOfCurrentlyCopingFilePath))
                         {
                             var itemCollision = new ListViewItem(nameOnly);// destPathOfCurrentlyCopingFilePath since both source and destination remain same becasue its maultiple file copy overwrite collsion
                             itemCollision.SubItems.Add(path).Tag = operation;
                             itemCollision.SubItems.Add(destPathOfCurrentlyCopingFilePath).Tag = operation;
                             itemCollision.SubItems.Add("Overwrite" );
                             itemCollision.SubItems.Add(fileSizeString);
-                            itemCollision.SubItems.Add(GetSizeReadable(new System.IO.FileInfo(searchFolderPath).Length));
-                            itemCollision.SubItems.Add(creationtime);
-                            itemCollision.SubItems.Add(new System.IO.FileInfo(searchFolderPath).LastWriteTime.ToString());
+                            itemCollision.SubItems.Add(GetSizeReadable(new System.IO.FileInfo(destPathOfCurrentlyCopingFilePath).Length));
+                            itemCollision.SubItems.Add(lastWriteTime);
+                            itemCollision.SubItems.Add(new System.IO.FileInfo(destPathOfCurrentlyCopingFilePath).LastWriteTime.ToString());
                             promtDialogListView.listViewAlreadyExisitList.Items.Add(itemCollision);
                             // row 2 should be source parent directory
                             // destPathOfCurrentlyCopingFilePath is destination full path win file name
-                            // searchFolderPath is colled path
                         }
                     }
                     catch (Exception ex)
@@ -461,7 +458,7 @@ namespace TotalCopier
             string destinationFilePath = "";
             try
             {
-                bool addAllow = false;
+                bool alreadyQueued = false;
 
                 foreach (string file in path)
                 {
@@ -474,8 +471,7 @@ namespace TotalCopier
                     actualFilepath = file;
                     try
                     {
-                        DateTime dt = new System.IO.FileInfo(file).LastWriteTime;
-                        string creationtime = dt.ToString();
+                        string lastWriteTime = new System.IO.FileInfo(file).LastWriteTime.ToString();
                         if (btnPause.Text.Equals("&Resume", StringComparison.OrdinalIgnoreCase))
                         {
                             bool doStop = true;
@@ -517,7 +513,7 @@ namespace TotalCopier
                         var row = new ListViewItem(nameOnly, 0) { Tag = sourceVoulumeId /*volumeId*/};
                         row.SubItems.Add(Path.GetDirectoryName(file)).Tag = operation;
                         row.SubItems.Add(fileSizeString).Tag = fileSizeLong;
-                        row.SubItems.Add(creationtime).Tag = destinationVolumeId ;
+                        row.SubItems.Add(lastWriteTime).Tag = destinationVolumeId ;
 
                         destinationFilePath = destinationGlobal + "\\" + nameOnly;
                         // Here a file that is its own target is skipped only for Move. A Copy onto
@@ -528,7 +524,7 @@ namespace TotalCopier
                         }
                         
 
-                        addAllow = doesRunTimeAddingItems && currentlyCopyingFileForRunTimeAddCheck.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase);
+                        alreadyQueued = doesRunTimeAddingItems && currentlyCopyingFileForRunTimeAddCheck.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase);
                         if (doesRunTimeAddingItems)
                         {
                             for (int x = 0; x < pendingTaskListView.Items.Count; x++)
@@ -539,12 +535,12 @@ namespace TotalCopier
                                 }
                                 if (pendingTaskListView.Items[x].SubItems[4].Text.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase) || currentlyCopyingFileForRunTimeAddCheck.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    addAllow = true;
+                                    alreadyQueued = true;
                                 }
                             }
                         }
                       
-                        if (addAllow)
+                        if (alreadyQueued)
                         {
                             alreadyExistFileCountOfRunTimeAdding++;
                             continue;
@@ -567,12 +563,11 @@ namespace TotalCopier
                             itemCollision.SubItems.Add("Overwrite" );
                             itemCollision.SubItems.Add(fileSizeString);
                             itemCollision.SubItems.Add(GetSizeReadable(new System.IO.FileInfo(destinationFilePath).Length));
-                            itemCollision.SubItems.Add(creationtime);
+                            itemCollision.SubItems.Add(lastWriteTime);
                             itemCollision.SubItems.Add(new System.IO.FileInfo(destinationFilePath).LastWriteTime.ToString());
                             promtDialogListView.listViewAlreadyExisitList.Items.Add(itemCollision);
                             // row 2 should be source parent directory
                             // destPathOfCurrentlyCopingFilePath is destination full path win file name
-                            // searchFolderPath is colled path
                         }
                     }
                     catch (Exception exp)
