@@ -33,11 +33,11 @@ namespace TotalCopier
             this.label2 = new System.Windows.Forms.Label();
             this.buttonCloseAbt = new System.Windows.Forms.Button();
             this.buttonClosePerformer = new System.Windows.Forms.Button();
-            this.listView1 = new System.Windows.Forms.ListView();
+            this.listViewClipboards = new System.Windows.Forms.ListView();
             this.clipboardNo = new System.Windows.Forms.ColumnHeader();
             this.SummaryData = new System.Windows.Forms.ColumnHeader();
             this.label1 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonResetMultiClipboard = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
             this.SuspendLayout();
@@ -104,23 +104,23 @@ namespace TotalCopier
             this.buttonClosePerformer.TabIndex = 1;
             this.buttonClosePerformer.UseVisualStyleBackColor = true;
             // 
-            // listView1
+            // listViewClipboards
             // 
-            this.listView1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.listView1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.listViewClipboards.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.listViewClipboards.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.clipboardNo,
             this.SummaryData});
-            this.listView1.Font = new System.Drawing.Font("Lucida Sans Unicode", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.listView1.FullRowSelect = true;
-            this.listView1.GridLines = true;
-            this.listView1.Location = new System.Drawing.Point(41, 56);
-            this.listView1.MultiSelect = false;
-            this.listView1.Name = "listView1";
-            this.listView1.Size = new System.Drawing.Size(299, 200);
-            this.listView1.TabIndex = 308;
-            this.listView1.UseCompatibleStateImageBehavior = false;
-            this.listView1.View = System.Windows.Forms.View.Details;
-            this.listView1.SelectedIndexChanged += new System.EventHandler(this.listView1_SelectedIndexChanged);
+            this.listViewClipboards.Font = new System.Drawing.Font("Lucida Sans Unicode", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listViewClipboards.FullRowSelect = true;
+            this.listViewClipboards.GridLines = true;
+            this.listViewClipboards.Location = new System.Drawing.Point(41, 56);
+            this.listViewClipboards.MultiSelect = false;
+            this.listViewClipboards.Name = "listViewClipboards";
+            this.listViewClipboards.Size = new System.Drawing.Size(299, 200);
+            this.listViewClipboards.TabIndex = 308;
+            this.listViewClipboards.UseCompatibleStateImageBehavior = false;
+            this.listViewClipboards.View = System.Windows.Forms.View.Details;
+            this.listViewClipboards.SelectedIndexChanged += new System.EventHandler(this.listViewClipboards_SelectedIndexChanged);
             // 
             // clipboardNo
             // 
@@ -144,17 +144,17 @@ namespace TotalCopier
             this.label1.Text = "Active clipboard list";
             this.label1.Click += new System.EventHandler(this.label1_Click);
             // 
-            // button1
+            // buttonResetMultiClipboard
             // 
-            this.button1.BackColor = System.Drawing.Color.Transparent;
-            this.button1.Font = new System.Drawing.Font("Lucida Sans Unicode", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.Location = new System.Drawing.Point(105, 268);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(170, 24);
-            this.button1.TabIndex = 310;
-            this.button1.Text = "Reset Multi-Clipboard";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.buttonResetMultiClipboard.BackColor = System.Drawing.Color.Transparent;
+            this.buttonResetMultiClipboard.Font = new System.Drawing.Font("Lucida Sans Unicode", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.buttonResetMultiClipboard.Location = new System.Drawing.Point(105, 268);
+            this.buttonResetMultiClipboard.Name = "buttonResetMultiClipboard";
+            this.buttonResetMultiClipboard.Size = new System.Drawing.Size(170, 24);
+            this.buttonResetMultiClipboard.TabIndex = 310;
+            this.buttonResetMultiClipboard.Text = "Reset Multi-Clipboard";
+            this.buttonResetMultiClipboard.UseVisualStyleBackColor = false;
+            this.buttonResetMultiClipboard.Click += new System.EventHandler(this.buttonResetMultiClipboard_Click);
             // 
             // Multiclipboard_Manager
             // 
@@ -163,9 +163,9 @@ namespace TotalCopier
             this.BackgroundImage = global::TotalCopier.Properties.Resources.BackGroundSet;
             this.ClientSize = new System.Drawing.Size(378, 322);
             this.ControlBox = false;
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.buttonResetMultiClipboard);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.listView1);
+            this.Controls.Add(this.listViewClipboards);
             this.Controls.Add(this.panel1);
             this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
@@ -186,9 +186,9 @@ namespace TotalCopier
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button buttonCloseAbt;
         private System.Windows.Forms.Button buttonClosePerformer;
-        private System.Windows.Forms.ListView listView1;
+        private System.Windows.Forms.ListView listViewClipboards;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonResetMultiClipboard;
         private System.Windows.Forms.ColumnHeader clipboardNo;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.PictureBox pictureBox2;

@@ -39,7 +39,7 @@ namespace TotalCopier
                 int clipboardNo = Convert.ToInt16(mainWindowObject.liveClipboardList[i].ToString());
                 ListViewItem listItem = new ListViewItem(clipboardNo.ToString());
                 listItem.SubItems.Add(getSummaryData(clipboardNo));
-                listView1.Items.Add(listItem);
+                listViewClipboards.Items.Add(listItem);
             }
         }
 
@@ -186,7 +186,7 @@ namespace TotalCopier
        /// </summary>
        /// <param name="sender"></param>
        /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonResetMultiClipboard_Click(object sender, EventArgs e)
         {
             // The form is made topmost only while the question is shown so the prompt is not
             // hidden behind other windows.
@@ -215,7 +215,7 @@ namespace TotalCopier
 
         }
 
-        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        private void listViewClipboards_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }

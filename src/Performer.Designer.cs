@@ -75,7 +75,7 @@ namespace TotalCopier {
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.Button button3;
         private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonNanoShowNormalWindow;
         private System.Windows.Forms.Panel panel2FreeSpaceChaker;
         private System.Windows.Forms.Label labelNoteInFreeSpaceChecker;
         private System.Windows.Forms.Button buttonAbortInfreeSpaceChacker;
@@ -145,11 +145,11 @@ namespace TotalCopier {
         public System.Windows.Forms.Label lblSpeedIndicator;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label labelTitlePerformer;
-        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button buttonMainMinimize;
         private System.Windows.Forms.Label labelTitle;
         private System.Windows.Forms.Panel panelTitalPerformer;
         private System.Windows.Forms.Button buttonOptionsPerformer;
-        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button buttonClosePerformer;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.Timer timerForEmergancyClose;
         private System.Windows.Forms.Label lblTotalSizeTxt;
@@ -261,8 +261,8 @@ namespace TotalCopier {
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.labelTitlePerformer = new System.Windows.Forms.Label();
             this.buttonOptionsPerformer = new System.Windows.Forms.Button();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button6 = new System.Windows.Forms.Button();
+            this.buttonMainMinimize = new System.Windows.Forms.Button();
+            this.buttonClosePerformer = new System.Windows.Forms.Button();
             this.panelMain = new System.Windows.Forms.Panel();
             this.labelTitle = new System.Windows.Forms.Label();
             this.lblSpeedIndicator = new System.Windows.Forms.Label();
@@ -363,7 +363,7 @@ namespace TotalCopier {
             this.label2 = new System.Windows.Forms.Label();
             this.labelNanoJobNo = new System.Windows.Forms.Label();
             this.buttonNanoOptions = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonNanoShowNormalWindow = new System.Windows.Forms.Button();
             this.colorProgressBarNano = new global::ColorProgressBar.ColorProgressBar();
             this.labelNanoSpeed = new System.Windows.Forms.Label();
             this.buttonNanoPauseResume = new System.Windows.Forms.Button();
@@ -396,8 +396,8 @@ namespace TotalCopier {
             this.panelTitalPerformer.Controls.Add(this.pictureBox2);
             this.panelTitalPerformer.Controls.Add(this.labelTitlePerformer);
             this.panelTitalPerformer.Controls.Add(this.buttonOptionsPerformer);
-            this.panelTitalPerformer.Controls.Add(this.button4);
-            this.panelTitalPerformer.Controls.Add(this.button6);
+            this.panelTitalPerformer.Controls.Add(this.buttonMainMinimize);
+            this.panelTitalPerformer.Controls.Add(this.buttonClosePerformer);
             this.panelTitalPerformer.Location = new System.Drawing.Point(0, 0);
             this.panelTitalPerformer.Name = "panelTitalPerformer";
             this.panelTitalPerformer.Size = new System.Drawing.Size(420, 25);
@@ -434,35 +434,35 @@ namespace TotalCopier {
             this.buttonOptionsPerformer.Text = "...";
             this.toolTip.SetToolTip(this.buttonOptionsPerformer, "Settings");
             this.buttonOptionsPerformer.UseVisualStyleBackColor = false;
-            this.buttonOptionsPerformer.Click += new System.EventHandler(this.button5_Click);
+            this.buttonOptionsPerformer.Click += new System.EventHandler(this.buttonOptionsPerformer_Click);
             // 
-            // button4
+            // buttonMainMinimize
             // 
-            this.button4.BackColor = System.Drawing.Color.Transparent;
-            this.button4.FlatAppearance.BorderSize = 0;
-            this.button4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button4.Location = new System.Drawing.Point(363, 0);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(27, 23);
-            this.button4.TabIndex = 2;
-            this.button4.Text = "_";
-            this.toolTip.SetToolTip(this.button4, "Minimize");
-            this.button4.UseVisualStyleBackColor = false;
-            this.button4.Click += new System.EventHandler(this.button4_Click);
+            this.buttonMainMinimize.BackColor = System.Drawing.Color.Transparent;
+            this.buttonMainMinimize.FlatAppearance.BorderSize = 0;
+            this.buttonMainMinimize.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonMainMinimize.Location = new System.Drawing.Point(363, 0);
+            this.buttonMainMinimize.Name = "buttonMainMinimize";
+            this.buttonMainMinimize.Size = new System.Drawing.Size(27, 23);
+            this.buttonMainMinimize.TabIndex = 2;
+            this.buttonMainMinimize.Text = "_";
+            this.toolTip.SetToolTip(this.buttonMainMinimize, "Minimize");
+            this.buttonMainMinimize.UseVisualStyleBackColor = false;
+            this.buttonMainMinimize.Click += new System.EventHandler(this.buttonMainMinimize_Click);
             // 
-            // button6
+            // buttonClosePerformer
             // 
-            this.button6.BackColor = System.Drawing.Color.Transparent;
-            this.button6.FlatAppearance.BorderSize = 0;
-            this.button6.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button6.Image = global::TotalCopier.Properties.Resources.close3_1;
-            this.button6.Location = new System.Drawing.Point(390, 0);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(27, 23);
-            this.button6.TabIndex = 3;
-            this.toolTip.SetToolTip(this.button6, "Close");
-            this.button6.UseVisualStyleBackColor = false;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.buttonClosePerformer.BackColor = System.Drawing.Color.Transparent;
+            this.buttonClosePerformer.FlatAppearance.BorderSize = 0;
+            this.buttonClosePerformer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonClosePerformer.Image = global::TotalCopier.Properties.Resources.close3_1;
+            this.buttonClosePerformer.Location = new System.Drawing.Point(390, 0);
+            this.buttonClosePerformer.Name = "buttonClosePerformer";
+            this.buttonClosePerformer.Size = new System.Drawing.Size(27, 23);
+            this.buttonClosePerformer.TabIndex = 3;
+            this.toolTip.SetToolTip(this.buttonClosePerformer, "Close");
+            this.buttonClosePerformer.UseVisualStyleBackColor = false;
+            this.buttonClosePerformer.Click += new System.EventHandler(this.buttonClosePerformer_Click);
             // 
             // panelMain
             // 
@@ -785,7 +785,7 @@ namespace TotalCopier {
             this.pendingTaskListView.TabIndex = 0;
             this.pendingTaskListView.UseCompatibleStateImageBehavior = false;
             this.pendingTaskListView.View = System.Windows.Forms.View.Details;
-            this.pendingTaskListView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listView1_ColumnClick);
+            this.pendingTaskListView.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.pendingTaskListView_ColumnClick);
             // 
             // columnHeaderFileFolderName
             // 
@@ -1320,7 +1320,7 @@ namespace TotalCopier {
             this.panelNanoWindow.Controls.Add(this.label2);
             this.panelNanoWindow.Controls.Add(this.labelNanoJobNo);
             this.panelNanoWindow.Controls.Add(this.buttonNanoOptions);
-            this.panelNanoWindow.Controls.Add(this.button1);
+            this.panelNanoWindow.Controls.Add(this.buttonNanoShowNormalWindow);
             this.panelNanoWindow.Controls.Add(this.colorProgressBarNano);
             this.panelNanoWindow.Controls.Add(this.labelNanoSpeed);
             this.panelNanoWindow.Controls.Add(this.buttonNanoPauseResume);
@@ -1369,18 +1369,18 @@ namespace TotalCopier {
             this.buttonNanoOptions.Click += new System.EventHandler(this.buttonNanoOptions_Click);
             this.buttonNanoOptions.MouseHover += new System.EventHandler(this.buttonNanoOptions_MouseHover);
             // 
-            // button1
+            // buttonNanoShowNormalWindow
             // 
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Image = global::TotalCopier.Properties.Resources.more;
-            this.button1.Location = new System.Drawing.Point(180, 2);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(27, 23);
-            this.button1.TabIndex = 1;
-            this.toolTip.SetToolTip(this.button1, "Show normal window");
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.buttonNanoShowNormalWindow_Click);
+            this.buttonNanoShowNormalWindow.FlatAppearance.BorderSize = 0;
+            this.buttonNanoShowNormalWindow.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonNanoShowNormalWindow.Image = global::TotalCopier.Properties.Resources.more;
+            this.buttonNanoShowNormalWindow.Location = new System.Drawing.Point(180, 2);
+            this.buttonNanoShowNormalWindow.Name = "buttonNanoShowNormalWindow";
+            this.buttonNanoShowNormalWindow.Size = new System.Drawing.Size(27, 23);
+            this.buttonNanoShowNormalWindow.TabIndex = 1;
+            this.toolTip.SetToolTip(this.buttonNanoShowNormalWindow, "Show normal window");
+            this.buttonNanoShowNormalWindow.UseVisualStyleBackColor = false;
+            this.buttonNanoShowNormalWindow.Click += new System.EventHandler(this.buttonNanoShowNormalWindow_Click);
             // 
             // colorProgressBarNano
             // 

@@ -1273,7 +1273,7 @@ namespace TotalCopier
 
             }
         }
-        private void listView1_ColumnClick(object sender, ColumnClickEventArgs e)
+        private void pendingTaskListView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             if (colomnSortingOrder.Equals(SortOrder.Ascending))
             {

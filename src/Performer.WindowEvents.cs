@@ -540,7 +540,7 @@ namespace TotalCopier
             Close();
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void buttonOptionsPerformer_Click(object sender, EventArgs e)
         {
             mainWindowObject.MenuItemSettings_Click(sender, e);
         }

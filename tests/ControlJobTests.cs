@@ -161,7 +161,7 @@ namespace TotalCopier.Tests
                 select("d.txt"); Job.Push(job, "btnDown");
                 Assert.Equal("c.txt d.txt B.txt a.txt", order());
 
-                Action<int> sortBy = column => Ui.Call(job, "listView1_ColumnClick", queue, new ColumnClickEventArgs(column));
+                Action<int> sortBy = column => Ui.Call(job, "pendingTaskListView_ColumnClick", queue, new ColumnClickEventArgs(column));
                 sortBy(2);
                 Assert.Equal("a.txt d.txt c.txt B.txt", order());
                 sortBy(0);
@@ -207,7 +207,7 @@ namespace TotalCopier.Tests
                     Ui.Pump(300);
                 };
                 // skipped files that exist are all dropped, in a queue sorted the other way
-                Action sortByName = () => Ui.Call(job, "listView1_ColumnClick", job.pendingTaskListView, new ColumnClickEventArgs(0));
+                Action sortByName = () => Ui.Call(job, "pendingTaskListView_ColumnClick", job.pendingTaskListView, new ColumnClickEventArgs(0));
                 sortByName();
                 add("Skip", new[] { old[0], old[1] });
                 Assert.Equal("e.txt", queue());
@@ -298,7 +298,7 @@ namespace TotalCopier.Tests
                 var job = new Performer();
                 Job.Push(job, "buttonShowNanoWindow");
                 Assert.Equal(new System.Drawing.Size(210, 115), job.Size);
-                Job.Push(job, "button1");
+                Job.Push(job, "buttonNanoShowNormalWindow");
                 Assert.Equal(new System.Drawing.Size(420, 238), job.Size);
                 Job.Push(job, "btnMore");
                 Assert.Equal(570, job.Height);

@@ -140,7 +140,7 @@ namespace TotalCopier.Tests
                 Job.Item(main, "menuItemMultiClipboard").PerformClick();
                 Assert.Equal("copied text", Clipboard.GetText());
                 var manager = Application.OpenForms.OfType<Multiclipboard_Manager>().Single();
-                var rows = Ui.Control<ListView>(manager, "listView1").Items.Cast<ListViewItem>().ToList();
+                var rows = Ui.Control<ListView>(manager, "listViewClipboards").Items.Cast<ListViewItem>().ToList();
                 Assert.Equal(new[] { "3", "1" }, rows.Select(r => r.Text));
                 Assert.Equal(string.Concat(many.Take(10).Select(p => "  " + p)), rows[0].SubItems[1].Text);
 
