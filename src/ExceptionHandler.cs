@@ -32,6 +32,6 @@ namespace TotalCopier
         public const int EXCEPTION_OCCURE_ON_RESTORE_FROM_MINIMALISE = 158;
         public const int EXCEPTION_OCCURE_ON_PAUSE_RESUME = 159;
         public const int EXCEPTION_OCCURE_ON_CHECKING_LAST_INDEX = 160;
-        public const int EXCEPTION_OCCURE_CANAL = 161;
+        public const int EXCEPTION_OCCURE_ON_SET_UNDO_OPTION = 161;
     }
 }

@@ -879,17 +879,17 @@ namespace TotalCopier
                     {
                         // An empty free-space action is stored as "Force Copy", so the last field
                         // is never blank.
-                        string data = whatTodoIfNotEnoughSpace;
+                        string freeSpaceAction = whatTodoIfNotEnoughSpace;
                         if (whatTodoIfNotEnoughSpace.Equals(""))
                         {
-                            data = "Force Copy";
+                            freeSpaceAction = "Force Copy";
                         }
-                        string updatedMetaLine = "\"" + thisJobIndex + "\" \"" + currentSourceGlobal + "\" \"" + destinationGlobal + "\" \"" + status + "\" \"" + operationFromClipboard.Trim() + "\" \"" + totalFileCnt + "\" \"" + totalFilesSize + "\" \"" + dateTimeForThisOperationGlob + "\" \"" + data + "\"";
+                        string updatedMetaLine = "\"" + thisJobIndex + "\" \"" + currentSourceGlobal + "\" \"" + destinationGlobal + "\" \"" + status + "\" \"" + operationFromClipboard.Trim() + "\" \"" + totalFileCnt + "\" \"" + totalFilesSize + "\" \"" + dateTimeForThisOperationGlob + "\" \"" + freeSpaceAction + "\"";
                         // A job that mixes copy and move is stored with the operation "Copy,Move",
                         // not the operation of the last file.
                         if (isBothCopyAndMoveSelected == true)
                         {
-                            updatedMetaLine = "\"" + thisJobIndex + "\" \"" + currentSourceGlobal + "\" \"" + destinationGlobal + "\" \"" + status + "\" \"Copy,Move\" \"" + totalFileCnt + "\" \"" + totalFilesSize + "\" \"" + dateTimeForThisOperationGlob + "\" \"" + data + "\"";
+                            updatedMetaLine = "\"" + thisJobIndex + "\" \"" + currentSourceGlobal + "\" \"" + destinationGlobal + "\" \"" + status + "\" \"Copy,Move\" \"" + totalFileCnt + "\" \"" + totalFilesSize + "\" \"" + dateTimeForThisOperationGlob + "\" \"" + freeSpaceAction + "\"";
                         }
                         output.Add(updatedMetaLine);
                     }
@@ -1015,12 +1015,12 @@ namespace TotalCopier
                 {
                     if (getJobIndex(lines[i]).Equals(thisJobIndex))
                     {
-                        string data = whatTodoIfNotEnoughSpace;
+                        string freeSpaceAction = whatTodoIfNotEnoughSpace;
                         if (whatTodoIfNotEnoughSpace.Equals(""))
                         {
-                            data = "Force Copy";
+                            freeSpaceAction = "Force Copy";
                         }
-                        string updatedMetaLine = "\"" + thisJobIndex + "\" \"" + currentSourceGlobal + "\" \"" + destinationGlobal + "\" \"Running\" \"" + operationFromClipboard.Trim() + "\" \"" + totalFileCnt + "\" \"" + totalFilesSize + "\" \"" + dateTimeForThisOperationGlob + "\" \"" + data + "\"";
+                        string updatedMetaLine = "\"" + thisJobIndex + "\" \"" + currentSourceGlobal + "\" \"" + destinationGlobal + "\" \"Running\" \"" + operationFromClipboard.Trim() + "\" \"" + totalFileCnt + "\" \"" + totalFilesSize + "\" \"" + dateTimeForThisOperationGlob + "\" \"" + freeSpaceAction + "\"";
                         output.Add(updatedMetaLine);
                     }
                     else

@@ -13,7 +13,7 @@ namespace TotalCopier
 {
     public partial class Performer : Form
     {
-        protected void backgroundWorkerForAssignQueue_RunWorkerCompleted(object seneder, RunWorkerCompletedEventArgs e)
+        protected void backgroundWorkerForAssignQueue_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The form's own tray icon is disposed so it does not linger after the job; balloon
             // tips below go through the main window's icon instead.
@@ -338,15 +338,13 @@ namespace TotalCopier
         {
         }
 
-        protected void getDestination(string operation, string destinationPath)
+        protected void addItemsFromClipboard(string operation, string destinationPath)
         {
             try
             {
-                IDataObject da = iDataObject;
-
-                if (da.GetDataPresent(DataFormats.FileDrop))
+                if (iDataObject.GetDataPresent(DataFormats.FileDrop))
                 {
-                    String[] FileList = (String[])da.GetData(DataFormats.FileDrop);
+                    String[] FileList = (String[])iDataObject.GetData(DataFormats.FileDrop);
 
                     List<string> addFilesPathToList = new List<string>();
                     for (int i = 0; i < FileList.Length; i++)
@@ -467,11 +465,11 @@ namespace TotalCopier
             // A one-shot timer: it stops first so the clipboard is read only once, after the form
             // has had a chance to show.
             timerForAddClipboardData.Stop();
-            getDestination(operationFromClipboard, destinationPathFromClipboard);
+            addItemsFromClipboard(operationFromClipboard, destinationPathFromClipboard);
         }
 
 
-        public void startFromClipboard(int index, string operation, string destination, IDataObject ido,
+        public void startFromClipboard(int index, string operation, string destination, IDataObject dataObject,
             MainWindow mainWindowObject, Object forResetWithThisClipboardData, bool doesClipboardResetRequired)
         {
             try
@@ -479,7 +477,7 @@ namespace TotalCopier
                 Application.DoEvents();
                 isListGeneratingWorking = true;
                 labelTitlePerformer.Text = "Generating list..";
-                iDataObject = ido;
+                iDataObject = dataObject;
                 this.mainWindowObject = mainWindowObject;
                 mainWindowObject.listViewTask.Items.Clear();
                 mainWindowObject.updateListView();
@@ -499,7 +497,7 @@ namespace TotalCopier
         }
 
         public void startFromClipboardAddRunTime(int index, string operation, string destination,
-            IDataObject ido,
+            IDataObject dataObject,
             MainWindow mainWindowObject, Object forResetWithThisClipboardData, bool doesClipboardResetRequired)
         {
             try
@@ -507,7 +505,7 @@ namespace TotalCopier
                 isListGeneratingWorking = true;
                 doesRunTimeAddingItems = true;
                 fromPendingList = false;
-                iDataObject = ido;
+                iDataObject = dataObject;
                 this.mainWindowObject = mainWindowObject;
                 mainWindowObject.listViewTask.Items.Clear();
                 mainWindowObject.updateListView();
@@ -658,19 +656,19 @@ namespace TotalCopier
                 }
                 else
                 {
-                    DialogResult d;
+                    DialogResult answer;
                     // When the job ended by itself or was cancelled from code, doNotAskForCancel
                     // is set, and closing goes ahead without the prompt.
                     if (!doNotAskForCancel)
                     {
-                        d = MessageBox.Show("Do you want to close this window?", getAppName(),
+                        answer = MessageBox.Show("Do you want to close this window?", getAppName(),
                             MessageBoxButtons.YesNo);
                     }
                     else
                     {
-                        d = DialogResult.Yes;
+                        answer = DialogResult.Yes;
                     }
-                    if (d == DialogResult.Yes)
+                    if (answer == DialogResult.Yes)
                     {
                         cancelCurrentOperation();
                         System.Threading.Thread.Sleep(300);

@@ -883,8 +883,6 @@ namespace TotalCopier
         {
             try
             {
-                string i = (byteSize < 0 ? "-" : "");
-                
                 double readable = (byteSize < 0 ? -byteSize : byteSize);
                 string suffix ;
                 if (byteSize >= 0x1000000000000000) // Exabyte

@@ -111,8 +111,7 @@ namespace TotalCopier
                 }
                 graphics.Dispose();
                 hIcon = bitmap.GetHicon();
-                Icon icon = Icon.FromHandle(hIcon);
-                return icon;
+                return Icon.FromHandle(hIcon);
             }
             catch (Exception ex)
             {
@@ -296,7 +295,7 @@ namespace TotalCopier
             }
             catch (Exception ex)
             {
-                exceptionHandling.showMessage(ex, true, RegisteredExceptions.EXCEPTION_OCCURE_CANAL);
+                exceptionHandling.showMessage(ex, true, RegisteredExceptions.EXCEPTION_OCCURE_ON_SET_UNDO_OPTION);
                 mainWindowObject.unRgisterUndoHotKeys();
             }
         }
