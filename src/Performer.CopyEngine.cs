@@ -71,7 +71,6 @@
                             bool canGo = true;
                             while (canGo)
                             {
-                                Application.DoEvents();
                                 Thread.Sleep(100);
                                 if (btnPause.Text.Equals("&Pause", StringComparison.OrdinalIgnoreCase))
                                 {
@@ -355,12 +354,11 @@
                                             // the destination folder.
                                             string destinationPathNameOnly = Path.GetFileNameWithoutExtension(SourceFileFullPath), destinationPathExtensionName = Path.GetExtension(SourceFileFullPath), destinationDirectory = Path.GetDirectoryName(destinationPath), destinationIteratedFileName;
                                             destinationPathNameOnly = destinationPathNameOnly + renameNewSuffix; destinationIteratedFileName = destinationPathNameOnly + destinationPathExtensionName; destinationPath = destinationDirectory + "\\" + destinationIteratedFileName;
-                                            // The loop sleeps 100 ms between checks and pumps
-                                            // messages, so it never spins the CPU. It stops at the
-                                            // first name that does not exist yet.
+                                            // The loop sleeps 100 ms between checks, so it never
+                                            // spins the CPU. It stops at the first name that does
+                                            // not exist yet.
                                             while (true)
                                             {
-                                                Application.DoEvents();
                                                 Thread.Sleep(100);
                                                 if (!new FileInfo(destinationPath).Exists)
                                                 {
@@ -557,7 +555,6 @@
                                                     labelNotSpaceRequiredTxt.Text = GetSizeReadable(totalFilesSize - (freeSpaceAvailableAtDestination + doNotConsiderThisFileSize));
                                                     labelNotSpaceAvailableTxt.Text = GetSizeReadable(freeSpaceAvailableAtDestination);
                                                 });
-                                                Application.DoEvents();
                                                 Thread.Sleep(100);
                                                 //relaxes cpu
                                                 if (freeSpaceAvailableAtDestination > currentFileLengthInByte)
@@ -685,7 +682,6 @@
                                         bool canGo = true;
                                         while (canGo)
                                         {
-                                            Application.DoEvents();
                                             Thread.Sleep(100);
                                             // Pausing can end the worker this way before the small
                                             // file is written, leaving it recorded as current.
@@ -1118,7 +1114,6 @@
                                                     bool canGo = true;
                                                     while (canGo)
                                                     {
-                                                        Application.DoEvents();
                                                         Thread.Sleep(100);
                                                         //..check the user pressed pause or not
                                                         if (btnPause.Text.Equals("&Pause", StringComparison.OrdinalIgnoreCase))

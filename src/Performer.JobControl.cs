@@ -329,7 +329,7 @@ namespace TotalCopier
         protected string getNewPath(string title, string currentPath, string volumeId)
         {
             string newSourceDrivePath, newDestinationDrivePath;
-            Application.DoEvents();
+            if (!InvokeRequired) Application.DoEvents();
             if (isNetworkPath(currentPath) == true)
             {
                 return currentPath;

@@ -696,8 +696,8 @@ namespace TotalCopier
          /// <summary>
          /// Appends the suffix to the file name, before any extension, until no file of that name
          /// exists, then moves the file there and returns the new path. For example, "a.txt" with
-         /// "_" becomes "a_.txt", or "a__.txt" if that is taken too. Each probe waits 100 ms while
-         /// pumping messages. Returns null if the move fails.
+         /// "_" becomes "a_.txt", or "a__.txt" if that is taken too. Each probe waits 100 ms.
+         /// Returns null if the move fails.
          /// </summary>
          protected string renameFile(string path, string charAddToEnd)
         {
@@ -714,7 +714,6 @@ namespace TotalCopier
 
                     while (true)
                     {
-                        Application.DoEvents();
                         Thread.Sleep(100);
                         // Once cancelling has started, probing stops and the current candidate
                         // name is used as it is. File.Move then throws if that name is taken, and
@@ -738,7 +737,6 @@ namespace TotalCopier
 
                     while (true)
                     {
-                        Application.DoEvents();
                         Thread.Sleep(100);
                         if (!btnCancel.Text.Equals("Canceling") && new FileInfo(directoryPath + "\\" + fullFileName).Exists)
                         {
