@@ -231,11 +231,12 @@
                                 // because Windows paths are case-insensitive. The entry is
                                 // removed, so a second item with the same destination in this run
                                 // is copied normally.
-                                if (fromPendingList && completedFilesForResumeIntrupptedJob.Exists(element => element.Equals(destinationPath, StringComparison.OrdinalIgnoreCase)))//File exists in completed list
+                                int completedIndex = completedFilesForResumeIntrupptedJob.FindIndex(element => element.Equals(destinationPath, StringComparison.OrdinalIgnoreCase));
+                                if (fromPendingList && completedIndex >= 0)//File exists in completed list
                                 {
                                     try
                                     {
-                                        completedFilesForResumeIntrupptedJob.RemoveAt(completedFilesForResumeIntrupptedJob.FindIndex(element => element.Equals(destinationPath, StringComparison.OrdinalIgnoreCase)));
+                                        completedFilesForResumeIntrupptedJob.RemoveAt(completedIndex);
                                     }
                                     catch (Exception exp)
                                     {

@@ -311,7 +311,7 @@ namespace TotalCopier
                             {
                                 // This compares against SubItems[4], the target path, so the row
                                 // layout above must keep the target at index 4.
-                                if (pendingTaskListView.Items[x].SubItems[4].Text.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase) || currentlyCopyingFileForRunTimeAddCheck.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase))
+                                if (pendingTaskListView.Items[x].SubItems[4].Text.Equals(destPathOfCurrentlyCopingFilePath, StringComparison.OrdinalIgnoreCase))
                                 {
                                     alreadyQueued = true;
                                 }
@@ -533,7 +533,7 @@ namespace TotalCopier
                                 {
                                     return;
                                 }
-                                if (pendingTaskListView.Items[x].SubItems[4].Text.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase) || currentlyCopyingFileForRunTimeAddCheck.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase))
+                                if (pendingTaskListView.Items[x].SubItems[4].Text.Equals(destinationFilePath, StringComparison.OrdinalIgnoreCase))
                                 {
                                     alreadyQueued = true;
                                 }
